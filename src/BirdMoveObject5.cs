@@ -1,0 +1,121 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles the empty square at the centre (0, 0), which has four neighbours, the most of any cell.
+/// </summary>
+public class BirdMoveObject5 : MonoBehaviour {
+	private RaycastHit hit;
+	private bool check;
+	public GameObject tile1;
+	public GameObject tile2;
+	public GameObject tile3;
+	public GameObject tile4;
+	public GameObject tile5;
+	public GameObject tile6;
+	public GameObject tile7;
+	public GameObject tile8;
+	public GameObject tile9;
+	public Vector2 temp4;
+	private Vector2 tile1position;
+	private Vector2 tile2position;
+	private Vector2 tile3position;
+	private Vector2 tile4position;
+	private Vector2 tile5position;
+	private Vector2 tile6position;
+	private Vector2 tile7position;
+	private Vector2 tile8position;
+	private Vector2 tile9position;
+	private bool gover;
+	public AudioClip tilesound;
+	
+	void Start () {
+	}
+	
+	void Update () {
+		gover = GameObject.FindWithTag("MainCamera").GetComponent<BirdMoveObject1> ().gameover;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
+		// When tile1 is elsewhere this script leaves colliders untouched; the script for that cell
+		// sets them instead.
+		if (tile1position ==  new Vector2(0,0)) 
+		{
+			Tile5PositionCheck();
+		}
+		check = Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit);
+		// All five conditions must hold in the same frame: a hit, button release, empty square
+		// here, a "Puzzle" tag and game not over.
+		if(check&&(Input.GetMouseButtonUp(0))&&tile1position==new Vector2(0,0)&&(hit.collider.gameObject.tag=="Puzzle")&&(!gover))
+		{
+			audio.PlayOneShot(tilesound);
+			// The hit position is saved before being overwritten; without it tile1 would not know
+			// where to go.
+			temp4 = hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
+			tile1position = temp4;
+			tile1.transform.position = tile1position;
+			GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount> ().MoveCount ();
+		}
+	}
+	/// <summary>
+	/// Neighbours of (0, 0) are the four edge midpoints (0, ±1.68) and (±1.68, 0); corners stay
+	/// disabled so diagonal taps are ignored.
+	/// </summary>
+	void Tile5PositionCheck()
+	{
+		if(tile2position ==  new Vector2(0,1.68f)||tile2position ==  new Vector2(0,-1.68f)
+		   ||tile2position ==  new Vector2(-1.68f,0)||tile2position ==  new Vector2(1.68f,0))
+		{
+			tile2.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile2.GetComponent<BoxCollider>().enabled = false;
+		if(tile3position ==  new Vector2(0,1.68f)||tile3position ==  new Vector2(0,-1.68f)
+		   ||tile3position ==  new Vector2(-1.68f,0)||tile3position ==  new Vector2(1.68f,0))
+		{
+			tile3.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile3.GetComponent<BoxCollider>().enabled = false;
+		if(tile4position ==  new Vector2(0,1.68f)||tile4position ==  new Vector2(0,-1.68f)
+		   ||tile4position ==  new Vector2(-1.68f,0)||tile4position ==  new Vector2(1.68f,0))
+		{
+			tile4.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile4.GetComponent<BoxCollider>().enabled = false;
+		if(tile5position ==  new Vector2(0,1.68f)||tile5position ==  new Vector2(0,-1.68f)
+		   ||tile5position ==  new Vector2(-1.68f,0)||tile5position ==  new Vector2(1.68f,0))
+		{
+			tile5.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile5.GetComponent<BoxCollider>().enabled = false;
+		if(tile6position ==  new Vector2(0,1.68f)||tile6position ==  new Vector2(0,-1.68f)
+		   ||tile6position ==  new Vector2(-1.68f,0)||tile6position ==  new Vector2(1.68f,0))
+		{
+			tile6.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile6.GetComponent<BoxCollider>().enabled = false;
+		if(tile7position ==  new Vector2(0,1.68f)||tile7position ==  new Vector2(0,-1.68f)
+		   ||tile7position ==  new Vector2(-1.68f,0)||tile7position ==  new Vector2(1.68f,0))
+		{
+			tile7.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile7.GetComponent<BoxCollider>().enabled = false;
+		if(tile8position ==  new Vector2(0,1.68f)||tile8position ==  new Vector2(0,-1.68f)
+		   ||tile8position ==  new Vector2(-1.68f,0)||tile8position ==  new Vector2(1.68f,0))
+		{
+			tile8.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile8.GetComponent<BoxCollider>().enabled = false;
+		if(tile9position ==  new Vector2(0,1.68f)||tile9position ==  new Vector2(0,-1.68f)
+		   ||tile9position ==  new Vector2(-1.68f,0)||tile9position ==  new Vector2(1.68f,0))
+		{
+			tile9.GetComponent<BoxCollider>().enabled = true;
+		}
+		else tile9.GetComponent<BoxCollider>().enabled = false;
+	}
+}

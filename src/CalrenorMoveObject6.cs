@@ -1,0 +1,107 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Handles the empty slot at (1.68, 0), the middle of the right column.
+/// </summary>
+public class CalrenorMoveObject6 : MonoBehaviour {
+	private RaycastHit hit;
+	private bool check;
+	public GameObject tile1;
+	public GameObject tile2;
+	public GameObject tile3;
+	public GameObject tile4;
+	public GameObject tile5;
+	public GameObject tile6;
+	public GameObject tile7;
+	public GameObject tile8;
+	public GameObject tile9;
+	public Vector2 temp2;
+	private Vector2 tile1position;
+	private Vector2 tile2position;
+	private Vector2 tile3position;
+	private Vector2 tile4position;
+	private Vector2 tile5position;
+	private Vector2 tile6position;
+	private Vector2 tile7position;
+	private Vector2 tile8position;
+	private Vector2 tile9position;
+	private bool gover;
+	public AudioClip tilesound;
+	void Start () {
+	}
+	void Update () {
+		gover = GameObject.FindWithTag ("MainCamera").GetComponent<CalrenorMoveObject1>().gameover;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
+		// Colliders are refreshed every frame while tile1 is here, so after a swap moves it away
+		// the next script to match takes over.
+		if(tile1position == new Vector2(1.68f,0)){
+			Tile6PositionCheck ();
+		}
+		check = Physics.Raycast (Camera.main.ScreenPointToRay(Input.mousePosition),out hit);
+		// A release over a tile not tagged "Puzzle" does nothing, so the sound and count fire only
+		// for a real move.
+		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2(1.68f,0) && hit.collider.gameObject.tag == "Puzzle" && !gover) {
+			audio.PlayOneShot(tilesound);
+			temp2 = hit.collider.gameObject.transform.position;
+			// Writing the hit tile's transform before tile1's keeps both cells occupied, with the
+			// old position held in temp2.
+			hit.collider.gameObject.transform.position = tile1position;
+			tile1position = temp2;
+			tile1.transform.position = tile1position;
+			GameObject.FindWithTag ("MainCamera").GetComponent<CalrenorMovesCount>().MoveCount();
+		}
+	}
+	private void Tile6PositionCheck (){
+		// Neighbours of (1.68, 0) are the right-column corners (1.68, ±1.68) and the centre; all
+		// other tiles have their colliders disabled.
+		if(tile2position == new Vector2(1.68f,-1.68f) || tile2position == new Vector2(1.68f,1.68f) || tile2position == new Vector2(0,0)){
+			tile2.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile2.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile3position == new Vector2(1.68f,-1.68f) || tile3position == new Vector2(1.68f,1.68f) || tile3position == new Vector2(0,0)){
+			tile3.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile3.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile4position == new Vector2(1.68f,-1.68f) || tile4position == new Vector2(1.68f,1.68f) || tile4position == new Vector2(0,0)){
+			tile4.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile4.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile5position == new Vector2(1.68f,-1.68f) || tile5position == new Vector2(1.68f,1.68f) || tile5position == new Vector2(0,0)){
+			tile5.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile5.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile6position == new Vector2(1.68f,-1.68f) || tile6position == new Vector2(1.68f,1.68f) || tile6position == new Vector2(0,0)){
+			tile6.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile6.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile7position == new Vector2(1.68f,-1.68f) || tile7position == new Vector2(1.68f,1.68f) || tile7position == new Vector2(0,0)){
+			tile7.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile7.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile8position == new Vector2(1.68f,-1.68f) || tile8position == new Vector2(1.68f,1.68f) || tile8position == new Vector2(0,0)){
+			tile8.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile8.GetComponent <BoxCollider>().enabled = false;
+		}
+		if(tile9position == new Vector2(1.68f,-1.68f) || tile9position == new Vector2(1.68f,1.68f) || tile9position == new Vector2(0,0)){
+			tile9.GetComponent <BoxCollider>().enabled = true;
+		}else{
+			tile9.GetComponent <BoxCollider>().enabled = false;
+		}
+	}
+}

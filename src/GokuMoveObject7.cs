@@ -1,0 +1,86 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs only while tile1 sits on the bottom-left cell (-1.68, -1.68); tile1 acts as the empty
+/// space, and sibling scripts handle the other cells.
+/// </summary>
+public class GokuMoveObject7 : MonoBehaviour
+{
+	private RaycastHit hit;
+	bool check;
+	public GameObject tile1,tile2,tile3,tile4,tile5,tile6,tile7,tile8,tile9;
+	public Vector2 temp2;
+	
+	Vector2 tile1position,tile2position,tile3position,tile4position,tile5position,tile6position,tile7position,tile8position,tile9position;
+	
+	bool gover;
+	public AudioClip tilesound;
+	
+	void Start(){}
+
+	void Update(){
+		gover = GameObject.FindWithTag ("MainCamera").GetComponent<GokuMoveObject1> ().gameover;
+		
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
+
+		// Colliders are refreshed before the raycast so only tiles beside the gap can be hit this
+		// frame; exact float equality means tiles must sit on grid values precisely.
+		if (tile1position == new Vector2(-1.68f, -1.68f))
+		{ Tile7PositionCheck();}
+
+		check = Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit);
+		
+		// Requires a hit because hit.collider is read; the position test keeps only this script
+		// acting when several share the scene.
+		if (check && Input.GetMouseButtonUp(0) && tile1position == new Vector2(-1.68f, -1.68f) && hit.collider.gameObject.tag=="Puzzle" && !gover)
+		{
+			audio.PlayOneShot(tilesound);
+			// Swap via temp2: the tapped tile takes the gap's cell and tile1 moves to where the
+			// tapped tile was.
+			temp2 = hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
+			tile1position = temp2;
+			tile1.transform.position = tile1position;
+			// Counts one move per successful swap; the camera must carry a GokuMovesCount.
+			GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().MoveCount();
+		}
+	}
+
+	/// <summary>
+	/// From the bottom-left corner only the cells above (-1.68, 0) and to the right (0, -1.68) are
+	/// neighbours; every other tile's collider is switched off so taps on it miss.
+	/// </summary>
+	void Tile7PositionCheck(){
+		if(tile2position==new Vector2(-1.68f, 0.0f) || tile2position==new Vector2(0.0f, -1.68f)) {tile2.GetComponent<BoxCollider>().enabled=true;}
+		else{tile2.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile3position==new Vector2(-1.68f, 0.0f) || tile3position==new Vector2(0.0f, -1.68f)) {tile3.GetComponent<BoxCollider>().enabled=true;}
+		else{tile3.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile4position==new Vector2(-1.68f, 0.0f) || tile4position==new Vector2(0.0f, -1.68f)) {tile4.GetComponent<BoxCollider>().enabled=true;}
+		else{tile4.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile5position==new Vector2(-1.68f, 0.0f) || tile5position==new Vector2(0.0f, -1.68f)) {tile5.GetComponent<BoxCollider>().enabled=true;}
+		else{tile5.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile6position==new Vector2(-1.68f, 0.0f) || tile6position==new Vector2(0.0f, -1.68f)) {tile6.GetComponent<BoxCollider>().enabled=true;}
+		else{tile6.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile7position==new Vector2(-1.68f, 0.0f) || tile7position==new Vector2(0.0f, -1.68f)) {tile7.GetComponent<BoxCollider>().enabled=true;}
+		else{tile7.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile8position==new Vector2(-1.68f, 0.0f) || tile8position==new Vector2(0.0f, -1.68f)) {tile8.GetComponent<BoxCollider>().enabled=true;}
+		else{tile8.GetComponent<BoxCollider>().enabled=false;}
+		
+		if(tile9position==new Vector2(-1.68f, 0.0f) || tile9position==new Vector2(0.0f, -1.68f)) {tile9.GetComponent<BoxCollider>().enabled=true;}
+		else{tile9.GetComponent<BoxCollider>().enabled=false;}
+	}
+}

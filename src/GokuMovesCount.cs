@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class GokuMovesCount : MonoBehaviour {
+
+	public int count;
+	public TextMesh CountMoves;
+	bool check;
+
+	private int Highscore;
+	public TextMesh Max;
+
+	void Start(){}
+
+	/// <summary>
+	/// The stored best is read every frame, so a MaxScore change to Highscore shows for one frame
+	/// and is then overwritten.
+	/// </summary>
+	void Update () {
+		Highscore = PlayerPrefs.GetInt ("GokuMaxScore");
+		CountMoves.text = "Moves: " + count;
+		Max.text = "Max: " + Highscore;
+	}
+
+	public void MoveCount(){
+		// Called once per swap by the cell scripts.
+		count = count + 1;
+	}
+
+	public void MaxScore(int a){
+		if (a > Highscore)
+		{ 
+			Highscore = a;
+		}
+	}
+}

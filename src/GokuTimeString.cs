@@ -1,0 +1,32 @@
+using UnityEngine;
+	
+public class GokuTimeString : MonoBehaviour {
+
+	public TextMesh gTime;
+
+	private float currenttime;
+	private float previoustime,deltatime;
+
+	void Start(){
+		// Marks the level start; elapsed time is measured from here.
+		currenttime = Time.time;
+	}
+		
+	void Update () {
+		previoustime = Time.time;
+		deltatime = previoustime - currenttime;
+		gTime.text = "Time: " + formatedTimeString (deltatime);
+	}
+
+	private string formatedTimeString(float input){
+		int seconds;
+		// Example: 125.7 s gives min 2 and seconds 5, shown as "02:05". Minutes have no upper
+		// limit, so 100 min prints as "100".
+		int min = Mathf.FloorToInt(input / 60f);
+		seconds = Mathf.FloorToInt (input - (min * 60));
+		string FinalTime = min < 10 ? "0" + min.ToString (): min.ToString();
+		FinalTime += ":";
+		FinalTime += seconds < 10 ? "0" + seconds.ToString(): seconds.ToString();
+		return FinalTime;
+	}
+}

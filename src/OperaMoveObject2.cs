@@ -1,0 +1,173 @@
+using UnityEngine;
+
+/// <summary>
+/// Board control for when tile1, the empty slot, sits at the top-middle cell (0, 1.68). It reads
+/// the shared gameover flag from OperaMoveObject1 on the camera.
+/// </summary>
+public class OperaMoveObject2 : MonoBehaviour
+{
+	
+	private RaycastHit hit;
+	private bool check;
+	public GameObject tile1;
+	public GameObject tile2;
+	public GameObject tile3;
+	public GameObject tile4;
+	public GameObject tile5;
+	public GameObject tile6;
+	public GameObject tile7;
+	public GameObject tile8;
+	public GameObject tile9;
+	public Vector2 temp2;
+	private Vector2 tile1position;
+	private Vector2 tile2position;
+	private Vector2 tile3position;
+	private Vector2 tile4position;
+	private Vector2 tile5position;
+	private Vector2 tile6position;
+	private Vector2 tile7position;
+	private Vector2 tile8position;
+	private Vector2 tile9position;
+	private bool gover;
+	public AudioClip tilesound;
+	
+	void Start ()
+	{
+		
+	}
+	
+	void Update ()
+	{
+		
+		// Read fresh each frame so that a pause or a solved puzzle stops swaps here on the very
+		// next tap.
+		gover = GameObject.FindWithTag ("MainCamera").GetComponent<OperaMoveObject1> ().gameover;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
+		// Only while the empty tile is top-middle does this script set colliders; otherwise it
+		// leaves them as another script set them.
+		if (tile1position == new Vector2 (0f, 1.68f)) 
+		{
+			Tile2PositionCheck ();
+		}
+		
+		check = Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit);
+		if (check && Input.GetMouseButtonUp (0)) 
+		{
+			// Swaps the tapped tile with the empty cell and counts the move, under the same rules
+			// as the top-left case.
+			if (tile1position == new Vector2 (0f, 1.68f) && hit.collider.gameObject.tag == "Puzzle" && gover == false) 
+			{
+				audio.PlayOneShot(tilesound);
+				temp2 = hit.collider.gameObject.transform.position;
+				hit.collider.gameObject.transform.position = tile1position;
+				tile1position = temp2;
+				tile1.transform.position = tile1position;
+				GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().MoveCount();
+				
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Neighbours of the top-middle cell are top-left (-1.68, 1.68), top-right (1.68, 1.68) and
+	/// centre (0, 0); only tiles on those cells keep a collider.
+	/// </summary>
+	void Tile2PositionCheck ()
+	{
+		if (tile2position == new Vector2 (-1.68f, 1.68f) || 
+			tile2position == new Vector2 (1.68f, 1.68f) ||
+			tile2position == new Vector2(0f,0f)) 
+		{
+			tile2.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else
+		{
+			tile2.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile3position == new Vector2 (-1.68f, 1.68f) || 
+			tile3position == new Vector2 (1.68f, 1.68f) ||
+			tile3position == new Vector2(0f,0f)) 
+		{
+			tile3.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile3.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile4position == new Vector2 (-1.68f, 1.68f) || 
+			tile4position == new Vector2 (1.68f, 1.68f) ||
+			tile4position == new Vector2(0f,0f)) 
+		{
+			tile4.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile4.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile5position == new Vector2 (-1.68f, 1.68f) || 
+			tile5position == new Vector2 (1.68f, 1.68f) ||
+			tile5position == new Vector2(0f,0f)) 
+		{
+			tile5.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile5.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile6position == new Vector2 (-1.68f, 1.68f) || 
+			tile6position == new Vector2 (1.68f, 1.68f) ||
+			tile6position == new Vector2(0f,0f)) 
+		{
+			tile6.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile6.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile7position == new Vector2 (-1.68f, 1.68f) || 
+			tile7position == new Vector2 (1.68f, 1.68f) ||
+			tile7position == new Vector2(0f,0f)) 
+		{
+			tile7.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile7.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile8position == new Vector2 (-1.68f, 1.68f) || 
+			tile8position == new Vector2 (1.68f, 1.68f) ||
+			tile8position == new Vector2(0f,0f)) 
+		{
+			tile8.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile8.GetComponent<BoxCollider> ().enabled = false;
+		}
+		
+		if (tile9position == new Vector2 (-1.68f, 1.68f) || 
+			tile9position == new Vector2 (1.68f, 1.68f) ||
+			tile9position == new Vector2(0f,0f)) 
+		{
+			tile9.GetComponent<BoxCollider> ().enabled = true;
+		} 
+		else 
+		{
+			tile9.GetComponent<BoxCollider> ().enabled = false;
+		}
+	}
+}

@@ -1,0 +1,161 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles clicks while tile1, the blank, sits in the middle-right cell at (1.68, 0), which has
+/// three neighbours.
+/// </summary>
+public class PokemonMoveObject6 : MonoBehaviour {
+
+	RaycastHit hit;
+	bool check = false;
+
+	public GameObject tile1;
+	public GameObject tile2;
+	public GameObject tile3;
+	public GameObject tile4;
+	public GameObject tile5;
+	public GameObject tile6;
+	public GameObject tile7;
+	public GameObject tile8;
+	public GameObject tile9;
+
+	public Vector2 temp2 = new Vector2 ();
+	private Vector2 tile1position;
+	private Vector2 tile2position;
+	private Vector2 tile3position;
+	private Vector2 tile4position;
+	private Vector2 tile5position;
+	private Vector2 tile6position;
+	private Vector2 tile7position;
+	private Vector2 tile8position;
+	private Vector2 tile9position;
+
+	private bool gover;
+	public AudioClip tilesound;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		// Read every frame so that no swap happens once PokemonMoveObject1 on the main camera
+		// reports the game over.
+		gover = GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMoveObject1>().gameover;
+
+		tile1position = (Vector2)tile1.transform.position;
+		tile2position = (Vector2)tile2.transform.position;
+		tile3position = (Vector2)tile3.transform.position;
+		tile4position = (Vector2)tile4.transform.position;
+		tile5position = (Vector2)tile5.transform.position;
+		tile6position = (Vector2)tile6.transform.position;
+		tile7position = (Vector2)tile7.transform.position;
+		tile8position = (Vector2)tile8.transform.position;
+		tile9position = (Vector2)tile9.transform.position;
+		
+		// The blank's position is matched by exact value against this cell, so it must be placed
+		// exactly on the cell grid.
+		if(tile1position == new Vector2(1.68f , 0))
+		{
+			Tile6PositionCheck();
+		}
+
+		check = Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit);
+
+		// A hit on any object tagged "Puzzle" passes; which tiles can be hit at all depends on the
+		// colliders set in Tile6PositionCheck.
+		if(check && Input.GetMouseButtonUp(0) && tile1position == new Vector2(1.68f , 0) && hit.collider.gameObject.tag == "Puzzle" && !gover)
+		{
+			audio.PlayOneShot(tilesound);
+
+			// The clicked tile's position is cast to Vector2, so the blank moves with z set to 0.
+			temp2 = (Vector2)hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
+			tile1position = temp2;
+			tile1.transform.position = tile1position;
+			
+			GameObject.FindWithTag("MainCamera").GetComponent<PokemonMovesCount>().MoveCount();
+		}
+	}
+
+	/// <summary>
+	/// The middle-right cell's neighbours are below (1.68, -1.68), above (1.68, 1.68) and the
+	/// centre (0, 0).
+	/// </summary>
+	void Tile6PositionCheck()
+	{	
+		if(tile2position == new Vector2(1.68f , -1.68f) ||
+		   tile2position == new Vector2(1.68f , 1.68f) ||
+		   tile2position == new Vector2(0 , 0)){
+			tile2.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile2.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile3position == new Vector2(1.68f , -1.68f) ||
+		   tile3position == new Vector2(1.68f , 1.68f) ||
+		   tile3position == new Vector2(0 , 0)){
+			tile3.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile3.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile4position == new Vector2(1.68f , -1.68f) ||
+		   tile4position == new Vector2(1.68f , 1.68f) ||
+		   tile4position == new Vector2(0 , 0)){
+			tile4.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile4.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile5position == new Vector2(1.68f , -1.68f) ||
+		   tile5position == new Vector2(1.68f , 1.68f) ||
+		   tile5position == new Vector2(0 , 0)){
+			tile5.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile5.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile6position == new Vector2(1.68f , -1.68f) ||
+		   tile6position == new Vector2(1.68f , 1.68f) ||
+		   tile6position == new Vector2(0 , 0)){
+			tile6.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile6.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile7position == new Vector2(1.68f , -1.68f) ||
+		   tile7position == new Vector2(1.68f , 1.68f) ||
+		   tile7position == new Vector2(0 , 0)){
+			tile7.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile7.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile8position == new Vector2(1.68f , -1.68f) ||
+		   tile8position == new Vector2(1.68f , 1.68f) ||
+		   tile8position == new Vector2(0 , 0)){
+			tile8.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile8.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if(tile9position == new Vector2(1.68f , -1.68f) ||
+		   tile9position == new Vector2(1.68f , 1.68f) ||
+		   tile9position == new Vector2(0 , 0)){
+			tile9.GetComponent<BoxCollider>().enabled = true;
+		}
+		else{
+			tile9.GetComponent<BoxCollider>().enabled = false;
+		}
+	}
+}

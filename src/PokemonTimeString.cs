@@ -1,0 +1,47 @@
+using UnityEngine;
+
+
+public class PokemonTimeString : MonoBehaviour {
+
+	public TextMesh gTime;
+
+	private float currenttime;
+	private float previoustime;
+	private float deltatime;
+
+    // Use this for initialization
+    void Start()
+    {
+        // Time.time at Start is the zero point, so the shown time counts from when this object
+        // starts, not from when the app launches.
+        currenttime = Time.time;
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        previoustime = Time.time;
+        deltatime = previoustime-currenttime;
+
+        gTime.text = "Time: "+formatedTimeString(deltatime);
+        
+
+
+    }
+
+    private string formatedTimeString(float input)
+    {
+        // Example: 125.7 s gives 2 minutes and 5 seconds, shown as "02:05". Past 99 minutes the
+        // minutes show three or more digits.
+        int minutes = Mathf.FloorToInt(input / 60F);
+        int seconds = Mathf.FloorToInt(input - minutes * 60);
+        // Zero-pads single digits by hand.
+        string time = (minutes < 10) ? "0"+minutes.ToString() : minutes.ToString();
+        time += ":";
+        time += (seconds < 10) ? "0" + seconds.ToString() : seconds.ToString();
+
+        return time;
+    }
+
+}

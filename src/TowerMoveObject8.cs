@@ -1,0 +1,120 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles clicks while tile1, the empty slot, sits at the bottom-middle cell (0, -1.68).
+/// </summary>
+public class TowerMoveObject8 : MonoBehaviour {
+	 private RaycastHit hit;
+	 private bool check;
+	public GameObject tile1;
+	public GameObject tile2;
+	public GameObject tile3;
+	public GameObject tile4;
+	public GameObject tile5;
+	public GameObject tile6;
+	public GameObject tile7;
+	public GameObject tile8;
+	public GameObject tile9;	
+	public 	Vector2 temp2;
+	private Vector2 tile1position,tile2position,tile3position,tile4position,tile5position,tile6position,tile7position,
+					tile8position,tile9position;
+	private bool gover;
+	public AudioClip tilesound;
+	// Use this for initialization
+	
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		// Read every frame, so once TowerMoveObject1 sets gameover, clicks stop moving tiles on
+		// the next frame.
+		gover = GameObject.FindWithTag ("MainCamera").GetComponent<TowerMoveObject1> ().gameover;
+		// Positions drop z when converted to Vector2 and are compared exactly against grid values
+		// spaced 1.68 apart.
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
+		
+		// Colliders are set before the raycast, so the hit can only be a tile next to the empty
+		// slot.
+		if (tile1position == new Vector2 (0f, -1.68f)) {
+			Tile8PositionCheck ();
+		}
+		check = Physics.Raycast (Camera.main.ScreenPointToRay(Input.mousePosition), out hit);
+		// Acts only when the empty slot is at this script's cell. A mouse release then swaps the
+		// hit tile once.
+		if (check && Input.GetMouseButtonUp(0) && tile1position == new Vector2 (0f, -1.68f) 
+		    && hit.collider.gameObject.tag == "Puzzle" && !gover) {
+			audio.PlayOneShot(tilesound);
+			// The hit tile's position is saved first, because the next line overwrites it with the
+			// empty slot's position.
+			temp2 = hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
+			tile1position = temp2;
+			tile1.transform.position = tile1position;
+			// Counted only when a swap actually happened.
+			GameObject.FindWithTag ("MainCamera").GetComponent<TowerMovesCount> ().MoveCount ();
+		   
+		}
+	}
+	
+	/// <summary>
+	/// The bottom-middle cell has three neighbours: left (-1.68, -1.68), right (1.68, -1.68) and
+	/// the centre (0, 0). Every other tile's collider is switched off.
+	/// </summary>
+	void Tile8PositionCheck(){
+		
+		if (tile2position == new Vector2 (-1.68f, -1.68f) || tile2position == new Vector2 (1.68f, -1.68f) || tile2position == new Vector2 (0f, 0f)) {
+		tile2.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile2.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if (tile3position == new Vector2 (-1.68f, -1.68f) || tile3position == new Vector2 (1.68f, -1.68f) || tile3position == new Vector2 (0f, 0f)) {
+			tile3.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile3.GetComponent<BoxCollider>().enabled = false;
+		}
+		
+		if (tile4position == new Vector2 (-1.68f, -1.68f) || tile4position == new Vector2 (1.68f, -1.68f) || tile4position == new Vector2 (0f, 0f)) {
+			tile4.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile4.GetComponent<BoxCollider>().enabled = false;
+		}
+		if (tile5position == new Vector2 (-1.68f, -1.68f) || tile5position == new Vector2 (1.68f, -1.68f) || tile5position == new Vector2 (0f, 0f)) {
+			tile5.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile5.GetComponent<BoxCollider>().enabled = false;
+		}
+		if (tile6position == new Vector2 (-1.68f, -1.68f) || tile6position == new Vector2 (1.68f, -1.68f) || tile6position == new Vector2 (0f, 0f)) {
+			tile6.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile6.GetComponent<BoxCollider>().enabled = false;
+		}
+		if (tile7position == new Vector2 (-1.68f, -1.68f) || tile7position == new Vector2 (1.68f, -1.68f) || tile7position == new Vector2 (0f, 0f)) {
+			tile7.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile7.GetComponent<BoxCollider>().enabled = false;
+		}
+		if (tile8position == new Vector2 (-1.68f, -1.68f) || tile8position == new Vector2 (1.68f, -1.68f) || tile8position == new Vector2 (0f, 0f)) {
+			tile8.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile8.GetComponent<BoxCollider>().enabled = false;
+		}
+		if (tile9position == new Vector2 (-1.68f, -1.68f) || tile9position == new Vector2 (1.68f, -1.68f) || tile9position == new Vector2 (0f, 0f)) {
+			tile9.GetComponent<BoxCollider>().enabled = true;
+		} else {
+			tile9.GetComponent<BoxCollider>().enabled = false;
+		}
+	}
+	
+}
