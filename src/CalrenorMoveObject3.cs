@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Handles the empty slot when it sits at (1.68, 1.68): only tiles next to that cell may be clicked

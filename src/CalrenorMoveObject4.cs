@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Handles the empty slot when it sits at (-1.68, 0), the middle of the left column, which has

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Handles the empty slot at the centre (0, 0), the only cell with four neighbours.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Handles the empty slot at (1.68, 0), the middle of the right column.
