@@ -135,8 +135,8 @@ public class MoveObject1 : MonoBehaviour
 		    tile5position == new Vector2(-1.68f,-1.68f) &&
 		    tile6position == new Vector2(0f,0f) &&
 		    tile7position == new Vector2(1.68f,1.68f) &&
-		    tile8position == new Vector2(0f,1.68f) &&
-		    tile9position == new Vector2(-1.68f,0f))		
+		    tile8position == new Vector2(-1.68f,0f) &&
+		    tile9position == new Vector2(0f,1.68f))		
 		{
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().MaxScore(movescount);
@@ -316,8 +316,8 @@ public class MoveObject1 : MonoBehaviour
 				tile5.GetComponent <SpriteRenderer>().sprite = s7;
 				tile6.GetComponent <SpriteRenderer>().sprite = s5;
 				tile7.GetComponent <SpriteRenderer>().sprite = s3;
-				tile8.GetComponent <SpriteRenderer>().sprite = s2;
-				tile9.GetComponent <SpriteRenderer>().sprite = s4;
+				tile8.GetComponent <SpriteRenderer>().sprite = s4;
+				tile9.GetComponent <SpriteRenderer>().sprite = s2;
 				break;
 
 			case 4:

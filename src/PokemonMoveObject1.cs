@@ -60,7 +60,7 @@ public class PokemonMoveObject1 : MonoBehaviour {
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
 			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
 		}
-		if (rand == 3 && tile2position == new Vector2(1.68f,-1.68f) && tile3position == new Vector2(0,-1.68f) && tile4position == new Vector2(1.68f,0) && tile5position == new Vector2(-1.68f,-1.68f) && tile6position == new Vector2(0,0) && tile7position == new Vector2(1.68f,1.68f) && tile8position == new Vector2(0,1.68f) && tile9position == new Vector2(-1.68f,0)) {
+		if (rand == 3 && tile2position == new Vector2(1.68f,-1.68f) && tile3position == new Vector2(0,-1.68f) && tile4position == new Vector2(1.68f,0) && tile5position == new Vector2(-1.68f,-1.68f) && tile6position == new Vector2(0,0) && tile7position == new Vector2(1.68f,1.68f) && tile8position == new Vector2(-1.68f,0) && tile9position == new Vector2(0,1.68f)) {
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
 			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
@@ -203,8 +203,8 @@ public class PokemonMoveObject1 : MonoBehaviour {
 			tile5.GetComponent<SpriteRenderer> ().sprite = s7;
 			tile6.GetComponent<SpriteRenderer> ().sprite = s5;
 			tile7.GetComponent<SpriteRenderer> ().sprite = s3;
-			tile8.GetComponent<SpriteRenderer> ().sprite = s2;
-			tile9.GetComponent<SpriteRenderer> ().sprite = s4;
+			tile8.GetComponent<SpriteRenderer> ().sprite = s4;
+			tile9.GetComponent<SpriteRenderer> ().sprite = s2;
 			break;
 		case 4:
 			tile2.GetComponent<SpriteRenderer> ().sprite = s2;
