@@ -50,12 +50,13 @@ public static class Program
 	{
 		string[] words = line.Trim().Split(new[] { ' ' }, 2);
 		string argument = words.Length > 1 ? words[1] : "";
-		int cell;
-		if (words[0] == "click" && (int.TryParse(argument, out cell) || GameObject.Find(argument) != null))
+		GameObject target = GameObject.Find(argument);
+		int cell = 0;
+		if (words[0] == "click" && (target != null || int.TryParse(argument, out cell)))
 		{
 			// The mouse goes up over the object or cell; the object under it is sent OnClick, as
 			// NGUI's camera does.
-			Vector3 point = int.TryParse(argument, out cell) ? Cell(cell) : GameObject.Find(argument).transform.position;
+			Vector3 point = target != null ? target.transform.position : Cell(cell);
 			Host.MouseUp(point);
 			RaycastHit hit;
 			if (Physics.Raycast(Camera.main.ScreenPointToRay(point), out hit)) hit.collider.gameObject.SendMessage("OnClick");

@@ -133,8 +133,9 @@ public class GameTests
 	public void PauseShowsThePanelAndHoldsTheTilesUntilResume()
 	{
 		Open("Colosseum", 0);
-		string paused = Play("click Pause", "wait 1");
-		Assert.EndsWith("\nbuttons: Resume Reset Home", paused);
+		// The panel's buttons can't be clicked while it slides in.
+		Assert.EndsWith("\nbuttons: ", Play("click Pause"));
+		Assert.EndsWith("\nbuttons: Resume Reset Home", Play("wait 1"));
 		Assert.Contains("\n. 5 9\n6 4 2\n8 3 7\nMoves: 0\n", Play("click 2"));
 		Assert.EndsWith("\nbuttons: Pause", Play("click Resume", "wait 1"));
 		Assert.Contains("\n5 . 9\n6 4 2\n8 3 7\nMoves: 1\n", Play("click 2"));
