@@ -126,8 +126,9 @@ public static class Program
 		{
 			GameObject button = Button(levels[i], i < 5 ? -1.5f : 1.5f, 3.2f - 1.6f * (i % 5));
 			button.AddComponent<AudioSource>();
-			button.AddComponent<LevelSelectioinButtons>().buttonCheck = i;
-			Wire(button.GetComponent<LevelSelectioinButtons>());
+			LevelSelectioinButtons script = button.AddComponent<LevelSelectioinButtons>();
+			script.buttonCheck = i;
+			Wire(script);
 		}
 	}
 

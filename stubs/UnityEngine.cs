@@ -247,7 +247,7 @@ namespace UnityEngine
 		// Heard only while the scene has an enabled AudioListener.
 		public void PlayOneShot(AudioClip clip)
 		{
-			if (Host.objects.Any(o => o.activeSelf && o.GetComponent<AudioListener>() != null && o.GetComponent<AudioListener>().enabled))
+			if (Host.objects.Any(o => o.activeSelf && o.GetComponent<AudioListener>() is AudioListener listener && listener.enabled))
 				Console.Error.WriteLine("sound: " + clip.name);
 		}
 	}
@@ -262,7 +262,10 @@ namespace UnityEngine
 			Dictionary<string, int> prefs = new Dictionary<string, int>();
 			if (File.Exists(file))
 				foreach (string line in File.ReadAllLines(file))
-					prefs[line.Substring(0, line.LastIndexOf('='))] = int.Parse(line.Substring(line.LastIndexOf('=') + 1));
+				{
+					int at = line.LastIndexOf('=');
+					prefs[line.Substring(0, at)] = int.Parse(line.Substring(at + 1));
+				}
 			return prefs;
 		}
 
@@ -334,7 +337,7 @@ namespace UnityEngine
 			Time.deltaTime = Time.timeScale / 60f;
 			Time.now += Time.deltaTime;
 			List<MonoBehaviour> current = scripts.Where(s => s.enabled && s.gameObject.activeSelf).ToList();
-			foreach (MonoBehaviour script in current.Where(s => !s.started).ToList())
+			foreach (MonoBehaviour script in current.Where(s => !s.started))
 			{
 				script.started = true;
 				Call(script, "Start");
