@@ -41,6 +41,7 @@ public class BirdMoveObject1 : MonoBehaviour {
 	private int randCheck;
 	private int movescount;
 	public bool gameover;
+	private bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -82,41 +83,45 @@ void Start () {
 		if(rand == 0 && tile2position == new Vector2(0,0) && tile3position == new Vector2(1.68f, -1.68f) && tile4position == new Vector2(1.68f, 0) && tile5position == new Vector2(-1.68f, 0) && tile6position == new Vector2(0, 1.68f) && tile7position == new Vector2(0,-1.68f) && tile8position == new Vector2(1.68f, 1.68f) && tile9position == new Vector2(-1.68f,-1.68f)) {
 			print ("Random 0 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().MaxScore(movescount);
-			// The current move count is written every time a layout is solved, whatever value was
-			// stored before.
-			PlayerPrefs.SetInt("BirdMaxScore", movescount);
+			// Saves the best score as MaxScore left it.
+			PlayerPrefs.SetInt("BirdMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().Highscore);
 			gameover = true;
 			// Setting timeScale to 0 freezes iTween and WaitForSeconds; gameover also blocks
 			// further tile moves here and in BirdMoveObject2.
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand == 1 && tile2position == new Vector2(1.68f, 1.68f) && tile3position == new Vector2(1.68f, 0) && tile4position == new Vector2(1.68f, -1.68f) && tile5position == new Vector2(0, 0) && tile6position == new Vector2(-1.68f, -1.68f) && tile7position == new Vector2(0, -1.68f) && tile8position == new Vector2(-1.68f, 0) && tile9position == new Vector2(0, 1.68f)) {
 			print ("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("BirdMaxScore", movescount);
+			PlayerPrefs.SetInt("BirdMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand == 2 && tile2position == new Vector2(-1.68f, -1.68f) && tile3position == new Vector2(0, 1.68f) && tile4position == new Vector2(1.68f, 1.68f) && tile5position == new Vector2(1.68f, -1.68f) && tile6position == new Vector2(-1.68f, 0) && tile7position == new Vector2(0, -1.68f) && tile8position == new Vector2(1.68f, 0) && tile9position == new Vector2(0, 0)) {
 			print ("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("BirdMaxScore", movescount);
+			PlayerPrefs.SetInt("BirdMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand == 3 && tile2position == new Vector2(1.68f, -1.68f) && tile3position == new Vector2(0, -1.68f) && tile4position == new Vector2(1.68f, 0) && tile5position == new Vector2(-1.68f, -1.68f) && tile6position == new Vector2(0, 0) && tile7position == new Vector2(1.68f, 1.68f) && tile8position == new Vector2(-1.68f, 0) && tile9position == new Vector2(0, 1.68f)) {
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("BirdMaxScore", movescount);
+			PlayerPrefs.SetInt("BirdMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand == 4 && tile2position == new Vector2(0, 1.68f) && tile3position == new Vector2(-1.68f, 0) && tile4position == new Vector2(1.68f, 0) && tile5position == new Vector2(0, -1.68f) && tile6position == new Vector2(1.68f, -1.68f) && tile7position == new Vector2(-1.68f, -1.68f) && tile8position == new Vector2(0, 0) && tile9position == new Vector2(1.68f, 1.68f)) {
 			print ("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("BirdMaxScore", movescount);
+			PlayerPrefs.SetInt("BirdMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BirdMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		
 		// Positions are refreshed only after the solved checks, which is why those checks see the
@@ -167,6 +172,8 @@ void Start () {
 				GameObject.Find("Resume").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale = 1;
 				iTween.MoveTo(gamepaused, new Vector2(-0.15f, 2.9f), 1f);
 				iTween.MoveTo(fullpic, new Vector2(0, 0), 1f);
 				iTween.MoveTo(resume, new Vector2(0, -3.8f), 1f);

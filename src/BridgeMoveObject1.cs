@@ -41,6 +41,7 @@ public class BridgeMoveObject1 : MonoBehaviour {
 	int randCheck;
 	int movescount;
 	public bool gameover;
+	bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -79,41 +80,45 @@ public class BridgeMoveObject1 : MonoBehaviour {
 		if (rand == 0 && tile2position == new Vector2 (0f, 0f) && tile3position == new Vector2 (1.68f, -1.68f) && tile4position == new Vector2 (1.68f, 0f) && tile5position == new Vector2 (-1.68f, 0f) && tile6position == new Vector2 (0f, 1.68f) && tile7position == new Vector2 (0f, -1.68f) && tile8position == new Vector2 (1.68f, 1.68f) && tile9position == new Vector2 (-1.68f, -1.68f)) {
 			print ("Random 0 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().MaxScore(movescount);
-			// The stored value is this run's move count whatever MaxScore decides, so it is
-			// overwritten on every completion.
-			PlayerPrefs.SetInt("BridgeMaxScore", movescount);
+			// The stored value is the best score as MaxScore decides it.
+			PlayerPrefs.SetInt("BridgeMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().Highscore);
 			gameover = true;
 			// timeScale 0 leaves Update running, so this block fires again each frame while the
 			// board stays solved; gameover keeps tile clicks out meanwhile.
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 1 && tile2position == new Vector2 (1.68f, 1.68f) && tile3position == new Vector2 (1.68f, 0f) && tile4position == new Vector2 (1.68f, -1.68f) && tile5position == new Vector2 (0f, 0f) && tile6position == new Vector2 (-1.68f, -1.68f) && tile7position == new Vector2 (0f, -1.68f) && tile8position == new Vector2 (-1.68f, 0f) && tile9position == new Vector2 (0f, 1.68f)) {
 			print ("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().MaxScore(movescount);
-			PlayerPrefs.SetInt("BridgeMaxScore", movescount);
+			PlayerPrefs.SetInt("BridgeMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 2 && tile2position == new Vector2 (-1.68f, -1.68f) && tile3position == new Vector2 (0f, 1.68f) && tile4position == new Vector2 (1.68f, 1.68f) && tile5position == new Vector2 (1.68f, -1.68f) && tile6position == new Vector2 (-1.68f, 0f) && tile7position == new Vector2 (0f, -1.68f) && tile8position == new Vector2 (1.68f, 0f) && tile9position == new Vector2 (0f, 0f)) {
 			print ("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().MaxScore(movescount);
-			PlayerPrefs.SetInt("BridgeMaxScore", movescount);
+			PlayerPrefs.SetInt("BridgeMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 3 && tile2position == new Vector2 (1.68f, -1.68f) && tile3position == new Vector2 (0f, -1.68f) && tile4position == new Vector2 (1.68f, 0f) && tile5position == new Vector2 (-1.68f, -1.68f) && tile6position == new Vector2 (0f, 0f) && tile7position == new Vector2 (1.68f, 1.68f) && tile8position == new Vector2 (-1.68f, 0f) && tile9position == new Vector2 (0f, 1.68f)) {
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().MaxScore(movescount);
-			PlayerPrefs.SetInt("BridgeMaxScore", movescount);
+			PlayerPrefs.SetInt("BridgeMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 4 && tile2position == new Vector2 (0f, 1.68f) && tile3position == new Vector2 (-1.68f, 0f) && tile4position == new Vector2 (1.68f, 0f) && tile5position == new Vector2 (0f, -1.68f) && tile6position == new Vector2 (1.68f, -1.68f) && tile7position == new Vector2 (-1.68f, -1.68f) && tile8position == new Vector2 (0f, 0f) && tile9position == new Vector2 (1.68f, 1.68f)) {
 			print ("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().MaxScore(movescount);
-			PlayerPrefs.SetInt("BridgeMaxScore", movescount);
+			PlayerPrefs.SetInt("BridgeMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<BridgeMovesCount> ().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 
 
@@ -171,6 +176,8 @@ public class BridgeMoveObject1 : MonoBehaviour {
 				GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
 				
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale = 1;
 				iTween.MoveTo(gamepaused,new Vector2(-0.15f,2.9f),1f);
 				iTween.MoveTo(fullpic,new Vector2(0f,0f),1f);
 				iTween.MoveTo(resume,new Vector2(0f,-3.8f),1f);

@@ -12,7 +12,7 @@ public class BridgeMovesCount : MonoBehaviour {
 
 	private bool check;
 
-	private int Highscore;
+	public int Highscore;
 
 	public TextMesh Min;
 
@@ -39,8 +39,8 @@ public class BridgeMovesCount : MonoBehaviour {
 	}
 
 	public void MaxScore(int a){
-		// Lower is better, so only a smaller move count replaces the best.
-		if (a < Highscore) {
+		// Lower is better, so only a smaller move count replaces the best; 0 means none is saved.
+		if (Highscore == 0 || a < Highscore) {
 			Highscore = a;
 		}
 	}

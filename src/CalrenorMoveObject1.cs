@@ -56,6 +56,7 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 	private int movescount;
 	
 	public bool gameover;
+	private bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -104,13 +105,13 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 		{
 			print("Random 0 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MaxScore(movescount);
-			// Overwrites the stored value with this game's count on every win, whatever value was
-			// stored before.
-			PlayerPrefs.SetInt("CalrenorMaxScore", movescount);
+			// Saves the best score as MaxScore left it.
+			PlayerPrefs.SetInt("CalrenorMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().Highscore);
 			gameover = true;
 			// Once timeScale is 0 and gameover is true, the checks can run again on later frames
 			// while the state is unchanged. Each run repeats the save.
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand==1 && tile2position == new Vector2(1.68f,1.68f) && tile3position == new Vector2(1.68f,0f) && tile4position == new Vector2(1.68f,-1.68f)
 		   && tile5position == new Vector2(0.0f,0.0f) && tile6position == new Vector2(-1.68f,-1.68f) && tile7position == new Vector2(0.0f,-1.68f)
@@ -118,9 +119,10 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 		{
 			print("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("CalrenorMaxScore", movescount);
+			PlayerPrefs.SetInt("CalrenorMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand==2 && tile2position == new Vector2(-1.68f,-1.68f) && tile3position == new Vector2(0.0f,1.68f) && tile4position == new Vector2(1.68f,1.68f)
 		   && tile5position == new Vector2(1.68f,-1.68f) && tile6position == new Vector2(-1.68f,0f) && tile7position == new Vector2(0.0f,-1.68f)
@@ -128,9 +130,10 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 		{
 			print("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("CalrenorMaxScore", movescount);
+			PlayerPrefs.SetInt("CalrenorMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand==3 && tile2position == new Vector2(1.68f,-1.68f) && tile3position == new Vector2(0.0f,-1.68f) && tile4position == new Vector2(1.68f,0f)
 		   && tile5position == new Vector2(-1.68f,-1.68f) && tile6position == new Vector2(0.0f,0.0f) && tile7position == new Vector2(1.68f,1.68f)
@@ -138,9 +141,10 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 		{
 			print("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("CalrenorMaxScore", movescount);
+			PlayerPrefs.SetInt("CalrenorMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if(rand==4 && tile2position == new Vector2(0.0f,1.68f) && tile3position == new Vector2(-1.68f,0f) && tile4position == new Vector2(1.68f,0f)
 		   && tile5position == new Vector2(0.0f,-1.68f) && tile6position == new Vector2(1.68f,-1.68f) && tile7position == new Vector2(-1.68f,-1.68f)
@@ -148,9 +152,10 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 		{
 			print("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("CalrenorMaxScore", movescount);
+			PlayerPrefs.SetInt("CalrenorMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		
 		tile1position = tile1.transform.position;
@@ -213,6 +218,8 @@ public class CalrenorMoveObject1 : MonoBehaviour {
 				GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
 				
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale = 1;
 				iTween.MoveTo(gamepaused, new Vector2(-0.15f,2.9f), 1f);
 				iTween.MoveTo(fullpic, new Vector2(0f,0f), 1f);
 				iTween.MoveTo(resume, new Vector2(0f,-3.8f), 1f);

@@ -47,11 +47,10 @@ public class CalrenorMoveObject4 : MonoBehaviour {
 			Tile4PositionCheck ();
 		}
 		check = Physics.Raycast (Camera.main.ScreenPointToRay(Input.mousePosition),out hit);
-		// Here the sound plays on any raycast hit released over tiles, even after game over or on
-		// a non-Puzzle object; only the swap and the move count are gated by tag and game-over.
+		// The sound, the swap and the move count are all gated by tag and game-over.
 		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2(-1.68f,0)) {
-			audio.PlayOneShot(tilesound);
 			if(hit.collider.gameObject.tag == "Puzzle" && !gover){
+				audio.PlayOneShot(tilesound);
 				temp4 = hit.collider.gameObject.transform.position;
 				hit.collider.gameObject.transform.position = tile1position;
 				// tile1position is updated locally as well so the rest of this frame sees the new

@@ -4,7 +4,7 @@ public class CalrenorMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	bool check;
-	int Highscore;
+	public int Highscore;
 	public TextMesh Min;
 	// Use this for initialization
 	void Start () {
@@ -25,10 +25,10 @@ public class CalrenorMovesCount : MonoBehaviour {
 		count = count+1;
 	}
 	/// <summary>
-	/// Lowers only the in-memory value, and the next Update reloads it from PlayerPrefs.
+	/// Lowers the in-memory value, or sets it while none is saved (0); CalrenorMoveObject1 saves it.
 	/// </summary>
 	public void MaxScore(int a){
-		if(a<Highscore){
+		if(Highscore==0 || a<Highscore){
 			Highscore = a;
 		}
 	}

@@ -49,6 +49,7 @@ public class ChinaMoveObject1 : MonoBehaviour {
     int rand;
     int randCheck;
     public bool gameover;
+    bool completed;
 
     int movescount;
 
@@ -110,14 +111,14 @@ public class ChinaMoveObject1 : MonoBehaviour {
             print("Random 0 Completed...");
 
             // Every frame while the win layout holds, this runs again, so MaxScore and the saved
-            // value are written repeatedly and the score is stored even if it is not an
-            // improvement.
+            // value are written repeatedly; the value saved is the best as MaxScore keeps it.
             GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().MaxScore(movescount);
-            PlayerPrefs.SetInt("ChinaMaxScore", movescount);
+            PlayerPrefs.SetInt("ChinaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().Highscore);
 
             gameover = true;
             // Time scale 0 halts timed effects; gameover blocks further tile clicks below.
-            Time.timeScale = 0;
+            if (!completed) Time.timeScale = 0;
+            completed = true;
         
         }
 
@@ -133,10 +134,11 @@ public class ChinaMoveObject1 : MonoBehaviour {
             print("Random 1 Completed...");
 
             GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().MaxScore(movescount);
-            PlayerPrefs.SetInt("ChinaMaxScore", movescount);
+            PlayerPrefs.SetInt("ChinaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().Highscore);
 
             gameover = true;
-            Time.timeScale = 0;
+            if (!completed) Time.timeScale = 0;
+            completed = true;
 
         }
 
@@ -152,10 +154,11 @@ public class ChinaMoveObject1 : MonoBehaviour {
             print("Random 2 Completed...");
 
             GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().MaxScore(movescount);
-            PlayerPrefs.SetInt("ChinaMaxScore", movescount);
+            PlayerPrefs.SetInt("ChinaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().Highscore);
 
             gameover = true;
-            Time.timeScale = 0;
+            if (!completed) Time.timeScale = 0;
+            completed = true;
         
         }
 
@@ -171,10 +174,11 @@ public class ChinaMoveObject1 : MonoBehaviour {
             print("Random 3 Completed...");
 
             GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().MaxScore(movescount);
-            PlayerPrefs.SetInt("ChinaMaxScore", movescount);
+            PlayerPrefs.SetInt("ChinaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().Highscore);
 
             gameover = true;
-            Time.timeScale = 0;
+            if (!completed) Time.timeScale = 0;
+            completed = true;
         }
 
         if (rand == 4 && tile2position == new Vector2(0.0f, 1.68f)
@@ -189,10 +193,11 @@ public class ChinaMoveObject1 : MonoBehaviour {
             print("Random 4 Completed...");
 
             GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().MaxScore(movescount);
-            PlayerPrefs.SetInt("ChinaMaxScore", movescount);
+            PlayerPrefs.SetInt("ChinaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<ChinaMovesCount>().Highscore);
 
             gameover = true;
-            Time.timeScale = 0;
+            if (!completed) Time.timeScale = 0;
+            completed = true;
         }
 
         tile1position = tile1.transform.position;
@@ -247,6 +252,8 @@ public class ChinaMoveObject1 : MonoBehaviour {
                 GameObject.Find("Resume").GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
+                // A win leaves time frozen, so it runs again while the panel slides in.
+                Time.timeScale = 1;
                 iTween.MoveTo(gamepaused, new Vector2(-0.15f, 2.9f), 1);
                 iTween.MoveTo(fullpic, new Vector2(0, 0), 1);
                 iTween.MoveTo(resume, new Vector2(0, -3.8f), 1);

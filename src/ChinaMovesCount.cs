@@ -5,7 +5,7 @@ public class ChinaMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	private bool check;
-	private int Highscore;
+	public int Highscore;
 	public TextMesh Min;
 	
 	// Use this for initialization
@@ -28,11 +28,11 @@ public class ChinaMovesCount : MonoBehaviour {
 		count++;
 	}
 	/// <summary>
-	/// Keeps the lower value, so a smaller move count counts as better.
+	/// Keeps the lower value, so a smaller move count counts as better; 0 means none is saved yet.
 	/// </summary>
 	public void MaxScore (int a)
 	{
-		if (a < Highscore) 
+		if (Highscore == 0 || a < Highscore) 
 		{
 			Highscore = a;
 		}

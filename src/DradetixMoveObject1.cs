@@ -56,7 +56,7 @@ public class DradetixMoveObject1 : MonoBehaviour {
 			// frame's positions. They have no guard and stay true while the board remains solved,
 			// so MaxScore and the saved score repeat every frame.
 			GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("DradetixMaxScore", movescount);
+			PlayerPrefs.SetInt("DradetixMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().Highscore);
 		}
 		// Each layout has its own target positions because SpritesRandom puts different sprites on
 		// the tiles; tile1 is not checked since it is the gap.
@@ -64,25 +64,25 @@ public class DradetixMoveObject1 : MonoBehaviour {
 		   && tile6position == new Vector2(-1.68f,-1.68f) && tile7position == new Vector2(0,-1.68f) && tile8position == new Vector2(-1.68f,0) && tile9position == new Vector2(0,1.68f)){
 			print("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("DradetixMaxScore", movescount);
+			PlayerPrefs.SetInt("DradetixMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().Highscore);
 		}
 		if(rand == 2 && tile2position == new Vector2(-1.68f,-1.68f) && tile3position == new Vector2(0,1.68f) && tile4position == new Vector2(1.68f,1.68f) && tile5position == new Vector2(1.68f,-1.68f)
 		   && tile6position == new Vector2(-1.68f,0) && tile7position == new Vector2(0,-1.68f) && tile8position == new Vector2(1.68f,0) && tile9position == new Vector2(0,0)){
 			print("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("DradetixMaxScore", movescount);
+			PlayerPrefs.SetInt("DradetixMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().Highscore);
 		}
 		if(rand == 3 && tile2position == new Vector2(1.68f,-1.68f) && tile3position == new Vector2(0,-1.68f) && tile4position == new Vector2(1.68f,0) && tile5position == new Vector2(-1.68f,-1.68f)
 		   && tile6position == new Vector2(0,0) && tile7position == new Vector2(1.68f,1.68f) && tile8position == new Vector2(-1.68f,0) && tile9position == new Vector2(0,1.68f)){
 			print("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("DradetixMaxScore", movescount);
+			PlayerPrefs.SetInt("DradetixMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().Highscore);
 		}
 		if(rand == 4 && tile2position == new Vector2(0,1.68f) && tile3position == new Vector2(-1.68f,0) && tile4position == new Vector2(1.68f,0) && tile5position == new Vector2(0,-1.68f)
 		   && tile6position == new Vector2(1.68f,-1.68f) && tile7position == new Vector2(-1.68f,-1.68f) && tile8position == new Vector2(0,0) && tile9position == new Vector2(1.68f,1.68f)){
 			print("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("DradetixMaxScore", movescount);
+			PlayerPrefs.SetInt("DradetixMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().Highscore);
 		}
 		
 		///getting vectors

@@ -5,7 +5,7 @@ public class DradetixMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	bool check;
-	int Highscore;
+	public int Highscore;
 	public TextMesh Max;
 	
 	// Use this for initialization

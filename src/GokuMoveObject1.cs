@@ -66,7 +66,7 @@ public class GokuMoveObject1 : MonoBehaviour
 			GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().MaxScore(movescount);
 			// While the layout stays solved these blocks run every frame, so the score is written
 			// again each frame, not once.
-			PlayerPrefs.SetInt("GokuMaxScore", movescount);
+			PlayerPrefs.SetInt("GokuMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().Highscore);
 		}
 		//2
 		if(rand == 1 && tile2position == new Vector2(1.68f, 1.68f)
@@ -77,7 +77,7 @@ public class GokuMoveObject1 : MonoBehaviour
 		{
 			print("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("GokuMaxScore", movescount);
+			PlayerPrefs.SetInt("GokuMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().Highscore);
 		}
 		//3
 		if(rand == 2 && tile2position == new Vector2(-1.68f, -1.68f)
@@ -88,7 +88,7 @@ public class GokuMoveObject1 : MonoBehaviour
 		{
 			print("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("GokuMaxScore", movescount);
+			PlayerPrefs.SetInt("GokuMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().Highscore);
 		}
 		//4
 		if(rand == 3 && tile2position == new Vector2(1.68f, -1.68f)
@@ -99,7 +99,7 @@ public class GokuMoveObject1 : MonoBehaviour
 		{
 			print("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("GokuMaxScore", movescount);
+			PlayerPrefs.SetInt("GokuMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().Highscore);
 		}
 		//5
 		if(rand == 4 && tile2position == new Vector2(0f, 1.68f)
@@ -110,7 +110,7 @@ public class GokuMoveObject1 : MonoBehaviour
 		{
 			print("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("GokuMaxScore", movescount);
+			PlayerPrefs.SetInt("GokuMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<GokuMovesCount>().Highscore);
 		}
 
 		// Positions are compared with Vector2 ==, which allows a tiny tolerance, so tiles must sit

@@ -6,14 +6,13 @@ public class GokuMovesCount : MonoBehaviour {
 	public TextMesh CountMoves;
 	bool check;
 
-	private int Highscore;
+	public int Highscore;
 	public TextMesh Max;
 
 	void Start(){}
 
 	/// <summary>
-	/// The stored best is read every frame, so a MaxScore change to Highscore shows for one frame
-	/// and is then overwritten.
+	/// The stored best is read every frame; GokuMoveObject1 saves what MaxScore keeps.
 	/// </summary>
 	void Update () {
 		Highscore = PlayerPrefs.GetInt ("GokuMaxScore");

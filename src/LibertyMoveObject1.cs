@@ -46,6 +46,7 @@ public class LibertyMoveObject1 : MonoBehaviour
 	private int randCheck;
 	private int movescount;
 	public bool gameover;
+	private bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -86,45 +87,50 @@ public class LibertyMoveObject1 : MonoBehaviour
 			if (tile2position == new Vector2 (0, 0) && tile3position == new Vector2 (1.68f, -1.68f) && tile4position == new Vector2 (1.68f, 0) && tile5position == new Vector2 (-1.68f, -0) && tile6position == new Vector2 (0, 1.68f) && tile7position == new Vector2 (0, -1.68f) && tile8position == new Vector2 (1.68f, 1.68f) && tile9position == new Vector2 (-1.68f, -1.68f)) {
 				print ("Random 0 Completed...");
 				GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().MaxScore(movescount);
-				PlayerPrefs.SetInt("LibertyMaxScore", movescount);
+				PlayerPrefs.SetInt("LibertyMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().Highscore);
 				gameover = true;
-				Time.timeScale = 0;
+				if (!completed) Time.timeScale = 0;
+				completed = true;
 			}
 		}
 		if (rand == 1) {
 			if (tile2position == new Vector2 (1.68f, 1.68f) && tile3position == new Vector2 (1.68f, 0) && tile4position == new Vector2 (1.68f, -1.68f) && tile5position == new Vector2 (0, 0) && tile6position == new Vector2 (-1.68f, -1.68f) && tile7position == new Vector2 (0, -1.68f) && tile8position == new Vector2 (-1.68f, 0) && tile9position == new Vector2 (0, 1.68f)) {
 				print ("Random 1 Completed...");
 				GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().MaxScore(movescount);
-				PlayerPrefs.SetInt("LibertyMaxScore", movescount);
+				PlayerPrefs.SetInt("LibertyMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().Highscore);
 				gameover = true;
-				Time.timeScale = 0;
+				if (!completed) Time.timeScale = 0;
+				completed = true;
 			}
 		}
 		if (rand == 2) {																																								
 			if (tile2position == new Vector2 (-1.68f, -1.68f) && tile3position == new Vector2 (0, 1.68f) && tile4position == new Vector2 (1.68f, 1.68f) && tile5position == new Vector2 (1.68f, -1.68f) && tile6position == new Vector2 (-1.68f, 0) && tile7position == new Vector2 (0, -1.68f) && tile8position == new Vector2 (1.68f, 0) && tile9position == new Vector2 (0, 0)) {
 				print ("Random 2 Completed...");
 				GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().MaxScore(movescount);
-				PlayerPrefs.SetInt("LibertyMaxScore", movescount);
+				PlayerPrefs.SetInt("LibertyMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().Highscore);
 				gameover = true;
-				Time.timeScale = 0;
+				if (!completed) Time.timeScale = 0;
+				completed = true;
 			}
 		}
 		if (rand == 3) {
 			if (tile2position == new Vector2 (1.68f, -1.68f) && tile3position == new Vector2 (0, -1.68f) && tile4position == new Vector2 (1.68f, 0) && tile5position == new Vector2 (-1.68f, -1.68f) && tile6position == new Vector2 (0, 0) && tile7position == new Vector2 (1.68f, 1.68f) && tile8position == new Vector2 (-1.68f, 0) && tile9position == new Vector2 (0, 1.68f)) {
 				print ("Random 3 Completed...");
 				GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().MaxScore(movescount);
-				PlayerPrefs.SetInt("LibertyMaxScore", movescount);
+				PlayerPrefs.SetInt("LibertyMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().Highscore);
 				gameover = true;
-				Time.timeScale = 0;
+				if (!completed) Time.timeScale = 0;
+				completed = true;
 			}
 		}
 		if (rand == 4) {
 			if (tile2position == new Vector2 (0, 1.68f) && tile3position == new Vector2 (-1.68f, 0) && tile4position == new Vector2 (1.68f, 0) && tile5position == new Vector2 (0, -1.68f) && tile6position == new Vector2 (1.68f, -1.68f) && tile7position == new Vector2 (-1.68f, -1.68f) && tile8position == new Vector2 (0, 0) && tile9position == new Vector2 (1.68f, 1.68f)) {
 				print ("Random 4 Completed...");
 				GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().MaxScore(movescount);
-				PlayerPrefs.SetInt("LibertyMaxScore", movescount);
+				PlayerPrefs.SetInt("LibertyMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<LibertyMovesCount>().Highscore);
 				gameover = true;
-				Time.timeScale = 0;
+				if (!completed) Time.timeScale = 0;
+				completed = true;
 			}
 		}
 		// The cached copies are what the neighbour check and the swap read.
@@ -174,6 +180,8 @@ public class LibertyMoveObject1 : MonoBehaviour
 				GameObject.Find("Resume").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale = 1;
 				iTween.MoveTo(gamepaused, new Vector2(-0.15f, 2.9f), 1);
 				iTween.MoveTo(fullpic, new Vector2(0, 0), 1);
 				iTween.MoveTo(resume, new Vector2(0, -3.8f), 1);

@@ -4,7 +4,7 @@ public class LibertyMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	bool check;
-	int Highscore;
+	public int Highscore;
 
 	public TextMesh Min;
 	// Use this for initialization
@@ -27,10 +27,10 @@ public class LibertyMovesCount : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Lowers only the in-memory value, which the next Update overwrites from PlayerPrefs.
+	/// Lowers the in-memory value, or sets it while none is saved (0); LibertyMoveObject1 saves it.
 	/// </summary>
 	public void MaxScore(int a){
-		if(a < Highscore){
+		if(Highscore == 0 || a < Highscore){
 			Highscore = a;
 		}
 	}

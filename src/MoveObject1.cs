@@ -34,6 +34,7 @@ public class MoveObject1 : MonoBehaviour
 	int randCheck;
 	int movescount;
 	public bool gameover;
+	bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -88,12 +89,14 @@ public class MoveObject1 : MonoBehaviour
 			// last move.
 			print ("Random 0 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().MaxScore(movescount);
-			// Writes the current count directly, whatever MaxScore did with it.
-			PlayerPrefs.SetInt("MaxScore", movescount);
+			// Saves the best score as MaxScore left it.
+			PlayerPrefs.SetInt("MaxScore", GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().Highscore);
 			gameover = true;
-			// Freezing time stops the menu tweens and the delayed coroutines. TweenMove sets it
-			// back to 1 before tweening.
-			Time.timeScale = 0;
+			// Freezing time stops the menu tweens and the delayed coroutines. It is frozen on the
+			// first frame of the win only, so the pause menu can still slide and wait later;
+			// Pause and TweenMove set it back to 1 before tweening.
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 1 && 
 		    tile2position == new Vector2(1.68f,1.68f) && 
@@ -107,9 +110,10 @@ public class MoveObject1 : MonoBehaviour
 		{
 			print ("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("MaxScore", movescount);
+			PlayerPrefs.SetInt("MaxScore", GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 2 && 
 		    tile2position == new Vector2(-1.68f,-1.68f) && 
@@ -123,9 +127,10 @@ public class MoveObject1 : MonoBehaviour
 		{
 			print ("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("MaxScore", movescount);
+			PlayerPrefs.SetInt("MaxScore", GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 
 		if (rand == 3 && 
@@ -140,9 +145,10 @@ public class MoveObject1 : MonoBehaviour
 		{
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("MaxScore", movescount);
+			PlayerPrefs.SetInt("MaxScore", GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 4 && 
 		    tile2position == new Vector2(0f,1.68f) && 
@@ -156,9 +162,10 @@ public class MoveObject1 : MonoBehaviour
 		{
 			print ("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("MaxScore", movescount);
+			PlayerPrefs.SetInt("MaxScore", GameObject.FindWithTag("MainCamera").GetComponent <MovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 
 		// Vector2 equality allows a small tolerance, so the float grid positions compared against
@@ -220,6 +227,8 @@ public class MoveObject1 : MonoBehaviour
 				GameObject.Find("Reset").GetComponent <BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent <BoxCollider>().enabled = false;
 
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale = 1;
 				iTween.MoveTo(gamepaused, new Vector2(-0.15f, 2.9f),1);
 				iTween.MoveTo(fullpic, new Vector2(0f, 0f),1);
 				iTween.MoveTo(resume, new Vector2(0f, -3.8f),1);

@@ -9,7 +9,7 @@ public class MovesCount : MonoBehaviour
     public int count = 0;
     public TextMesh CountMoves;
     private bool check;
-    private int Highscore;
+    public int Highscore;
     public TextMesh Min;
 
  // Use this for initialization
@@ -34,8 +34,9 @@ public class MovesCount : MonoBehaviour
 
     public void MaxScore(int a)
     {
-        // A lower number of moves counts as better, so only smaller values replace the best.
-        if(a < Highscore )
+        // A lower number of moves counts as better, so only smaller values replace the best; 0 means
+        // none is saved yet.
+        if(Highscore == 0 || a < Highscore )
         {
             Highscore = a;
         }

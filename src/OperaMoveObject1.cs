@@ -43,6 +43,7 @@ public class OperaMoveObject1 : MonoBehaviour {
 	private int randCheck;
 	private int movescount;
 	public bool gameover;
+	private bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -86,14 +87,15 @@ public class OperaMoveObject1 : MonoBehaviour {
 			tile9position == new Vector2 (-1.68f, -1.68f))
 		{
 			print ("Random 0 Completed...");
-			// Both MaxScore and the raw PlayerPrefs write run on every frame while the solved
+			// Both MaxScore and the PlayerPrefs write run on every frame while the solved
 			// layout holds, because nothing stops this branch after gameover is set.
 			GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("OperaMaxScore", movescount);
+			PlayerPrefs.SetInt("OperaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().Highscore);
 			gameover = true;
-			// A time scale of 0 freezes WaitForSeconds and iTween; TweenMove and Start set it back
-			// to 1.
-			Time.timeScale = 0f;
+			// A time scale of 0 freezes WaitForSeconds and iTween, so it is set on the win's first
+			// frame only; Pause, TweenMove and Start set it back to 1.
+			if (!completed) Time.timeScale = 0f;
+			completed = true;
 			
 		}
 		else if (rand == 1 && 
@@ -108,9 +110,10 @@ public class OperaMoveObject1 : MonoBehaviour {
 		{
 			print ("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("OperaMaxScore", movescount);
+			PlayerPrefs.SetInt("OperaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0f;
+			if (!completed) Time.timeScale = 0f;
+			completed = true;
 		}
 		else if (rand == 2 && 
 			tile2position == new Vector2 (-1.68f, -1.68f) && 
@@ -124,9 +127,10 @@ public class OperaMoveObject1 : MonoBehaviour {
 		{
 			print ("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("OperaMaxScore", movescount);
+			PlayerPrefs.SetInt("OperaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0f;
+			if (!completed) Time.timeScale = 0f;
+			completed = true;
 		}
 		else if (rand == 3 && 
 			tile2position == new Vector2 (1.68f, -1.68f) && 
@@ -140,9 +144,10 @@ public class OperaMoveObject1 : MonoBehaviour {
 		{
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("OperaMaxScore", movescount);
+			PlayerPrefs.SetInt("OperaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0f;
+			if (!completed) Time.timeScale = 0f;
+			completed = true;
 		}
 		else if (rand == 4 && 
 			tile2position == new Vector2 (0f, 1.68f) && 
@@ -156,9 +161,10 @@ public class OperaMoveObject1 : MonoBehaviour {
 		{
 			print ("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("OperaMaxScore", movescount);
+			PlayerPrefs.SetInt("OperaMaxScore", GameObject.FindWithTag("MainCamera").GetComponent<OperaMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0f;
+			if (!completed) Time.timeScale = 0f;
+			completed = true;
 		}
 		// Positions are sampled after the win test, so a finishing move is only recognised one
 		// frame later, when these cached values already hold it.
@@ -212,6 +218,8 @@ public class OperaMoveObject1 : MonoBehaviour {
 				GameObject.Find ("Resume").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("Reset").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("Home").GetComponent<BoxCollider> ().enabled = false;
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale = 1;
 				iTween.MoveTo(gamepaused, new Vector2(-0.15f, 2.9f), 1f);
 				iTween.MoveTo(fullpic, new Vector2(0f, 0f), 1f);
 				iTween.MoveTo(resume, new Vector2(0f, -3.8f), 1f);

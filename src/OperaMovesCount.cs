@@ -8,7 +8,7 @@ public class OperaMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	bool check;
-	int Highscore;
+	public int Highscore;
 	public TextMesh Min;
 	 
 	
@@ -35,11 +35,11 @@ public class OperaMovesCount : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Lowers the best only in memory; the next Update overwrites it from PlayerPrefs.
+	/// Lowers the best in memory, or sets it while none is saved (0); OperaMoveObject1 saves it.
 	/// </summary>
 	public void MaxScore(int a)
 	{
-		if(a < Highscore)
+		if(Highscore == 0 || a < Highscore)
 		{
 			Highscore = a;
 		}

@@ -48,27 +48,27 @@ public class PokemonMoveObject1 : MonoBehaviour {
 		if (rand == 0 && tile2position == new Vector2 (0,0) && tile3position == new Vector2(1.68f,-1.68f) && tile4position == new Vector2 (1.68f,0) && tile5position == new Vector2(-1.68f,0) &&tile6position == new Vector2(0,1.68f) && tile7position == new Vector2(0,-1.68f) &&tile8position == new Vector2(1.68f,1.68f) &&tile9position == new Vector2(-1.68f,-1.68f)) {
 			print ("Random 0 Completed...");
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
-			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
+			PlayerPrefs.SetInt ("PokemonMaxScore",GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().Highscore);
 		}
 		if (rand == 1 && tile2position == new Vector2 (1.68f, 1.68f) && tile3position == new Vector2(1.68f,0) && tile4position == new Vector2(1.68f, -1.68f) &&tile5position == new Vector2(0,0) && tile6position == new Vector2(-1.68f,-1.68f) &&tile7position == new Vector2(0,-1.68f) && tile8position == new Vector2(-1.68f,0) && tile9position == new Vector2(0,1.68f)) {
 			print ("Random 1 Completed...");
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
-			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
+			PlayerPrefs.SetInt ("PokemonMaxScore",GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().Highscore);
 		}
 		if (rand == 2 && tile2position == new Vector2(-1.68f,-1.68f) && tile3position == new Vector2(0,1.68f) && tile4position == new Vector2(1.68f,1.68f) && tile5position == new Vector2(1.68f, -1.68f) && tile6position == new Vector2(-1.68f,0) && tile7position == new Vector2(0,-1.68f) && tile8position == new Vector2(1.68f,0) && tile9position == new Vector2(0,0)) {
 			print ("Random 2 Completed...");
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
-			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
+			PlayerPrefs.SetInt ("PokemonMaxScore",GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().Highscore);
 		}
 		if (rand == 3 && tile2position == new Vector2(1.68f,-1.68f) && tile3position == new Vector2(0,-1.68f) && tile4position == new Vector2(1.68f,0) && tile5position == new Vector2(-1.68f,-1.68f) && tile6position == new Vector2(0,0) && tile7position == new Vector2(1.68f,1.68f) && tile8position == new Vector2(-1.68f,0) && tile9position == new Vector2(0,1.68f)) {
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
-			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
+			PlayerPrefs.SetInt ("PokemonMaxScore",GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().Highscore);
 		}
 		if (rand == 4 && tile2position == new Vector2(0,1.68f) && tile3position == new Vector2(-1.68f,0) && tile4position == new Vector2(1.68f,0) && tile5position == new Vector2 (0,-1.68f) && tile6position == new Vector2 (1.68f,-1.68f) && tile7position == new Vector2(-1.68f,-1.68f) && tile8position == new Vector2(0,0) && tile9position == new Vector2(1.68f,1.68f)) {
 			print ("Random 4 Completed...");
 			GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().MaxScore (movescount);
-			PlayerPrefs.SetInt ("PokemonMaxScore",movescount);
+			PlayerPrefs.SetInt ("PokemonMaxScore",GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMovesCount> ().Highscore);
 		}
 
 

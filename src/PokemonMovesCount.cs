@@ -5,7 +5,7 @@ public class PokemonMovesCount : MonoBehaviour {
     public int count;
     public TextMesh CountMoves;
     private bool check;
-    private int Highscore;
+    public int Highscore;
     public TextMesh Max;
 
     // Use this for initialization
@@ -16,8 +16,8 @@ public class PokemonMovesCount : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        // Re-read from PlayerPrefs every frame, so a value stored in Highscore by MaxScore is
-        // replaced on the next Update. A missing key reads as 0.
+        // Re-read from PlayerPrefs every frame, where PokemonMoveObject1 saves what MaxScore
+        // keeps. A missing key reads as 0.
         Highscore = PlayerPrefs.GetInt("PokemonMaxScore");
         CountMoves.text = "Moves: " + count;
 

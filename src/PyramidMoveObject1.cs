@@ -42,6 +42,7 @@ public class PyramidMoveObject1 : MonoBehaviour {
 	int randCheck;
 	int movescount;
 	public bool gameover;
+	bool completed;
 	public GameObject fullpic;
 	public GameObject resume;
 	public GameObject restart;
@@ -74,39 +75,45 @@ public class PyramidMoveObject1 : MonoBehaviour {
 		if (rand == 0 && tile2position == new Vector2 (0f, 0f) && tile3position == new Vector2 (1.68f, -1.68f) && tile4position == new Vector2 (1.68f, 0f) && tile5position == new Vector2 (-1.68f, 0f) && tile6position == new Vector2 (0f, 1.68f) && tile7position == new Vector2 (0f, -1.68f) && tile8position == new Vector2 (1.68f, 1.68f) && tile9position == new Vector2 (-1.68f, -1.68f)) {
 			print ("Random 0 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().MaxScore(movescount);
-			// Writes the score unconditionally, after MaxScore has been given the same count.
-			PlayerPrefs.SetInt("PyramidMaxScore",movescount);
+			// Writes the best score as MaxScore left it.
+			PlayerPrefs.SetInt("PyramidMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().Highscore);
 			gameover = true;
-			// Freezing time stops the game; TweenMove is what sets timeScale back to 1.
-			Time.timeScale = 0;
+			// Freezing time stops the game, on the win's first frame only; Pause and TweenMove set
+			// timeScale back to 1.
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 1 && tile2position == new Vector2 (1.68f, 1.68f) && tile3position == new Vector2 (1.68f, 0f) && tile4position == new Vector2 (1.68f, -1.68f) && tile5position == new Vector2 (0f, 0f) && tile6position == new Vector2 (-1.68f, -1.68f) && tile7position == new Vector2 (0f, -1.68f) && tile8position == new Vector2 (-1.68f, 0f) && tile9position == new Vector2 (0f, 1.68f)) {
 			print ("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("PyramidMaxScore",movescount);
+			PlayerPrefs.SetInt("PyramidMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 2 && tile2position == new Vector2 (-1.68f, -1.68f) && tile3position == new Vector2 (0f, 1.68f) && tile4position == new Vector2 (1.68f, 1.68f) && tile5position == new Vector2 (1.68f, -1.68f) && tile6position == new Vector2 (-1.68f, 0f) && tile7position == new Vector2 (0f, -1.68f) && tile8position == new Vector2 (1.68f, 0f) && tile9position == new Vector2 (0f, 0f)) {
 			print ("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("PyramidMaxScore",movescount);
+			PlayerPrefs.SetInt("PyramidMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 3 && tile2position == new Vector2 (1.68f, -1.68f) && tile3position == new Vector2 (0f, -1.68f) && tile4position == new Vector2 (1.68f, 0f) && tile5position == new Vector2 (-1.68f, -1.68f) && tile6position == new Vector2 (0f, 0f) && tile7position == new Vector2 (1.68f, 1.68f) && tile8position == new Vector2 (-1.68f, 0f) && tile9position == new Vector2 (0f, 1.68f)) {
 			print ("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("PyramidMaxScore",movescount);
+			PlayerPrefs.SetInt("PyramidMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		if (rand == 4 && tile2position == new Vector2 (0f, 1.68f) && tile3position == new Vector2 (-1.68f, 0f) && tile4position == new Vector2 (1.68f, 0f) && tile5position == new Vector2 (0f, -1.68f) && tile6position == new Vector2 (1.68f, -1.68f) && tile7position == new Vector2 (-1.68f, -1.68f) && tile8position == new Vector2 (0f, 0f) && tile9position == new Vector2 (1.68f, 1.68f)) {
 			print ("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("PyramidMaxScore",movescount);
+			PlayerPrefs.SetInt("PyramidMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<PyramidMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale = 0;
+			if (!completed) Time.timeScale = 0;
+			completed = true;
 		}
 		// Positions are cached here, after the win checks, so those checks above see last frame's
 		// layout.
@@ -155,6 +162,8 @@ public class PyramidMoveObject1 : MonoBehaviour {
 					GameObject.Find("Resume").GetComponent<BoxCollider>().enabled = false;
 					GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 					GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
+					// A win leaves time frozen, so it runs again while the panel slides in.
+					Time.timeScale = 1;
 					iTween.MoveTo(gamepaused,new Vector2(-0.15f,2.9f),1);
 					iTween.MoveTo(fullpic,new Vector2(0,0),1);
 					iTween.MoveTo(resume,new Vector2(0f,-3.8f),1);

@@ -6,7 +6,7 @@ public class PyramidMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	private bool check;
-	private int Highscore;
+	public int Highscore;
 	public TextMesh Min;
 	// Use this for initialization
 	void Start () {
@@ -28,9 +28,9 @@ public class PyramidMovesCount : MonoBehaviour {
 	}
 	//if an actual score is less 
 	public void MaxScore(int a) {
-		// Only a lower count replaces the best, since fewer moves is better. The new value lives
-		// in the field only and is overwritten from PlayerPrefs next frame.
-		if(a < Highscore) {
+		// Only a lower count replaces the best, since fewer moves is better; 0 means none is saved
+		// yet. PyramidMoveObject1 saves the field.
+		if(Highscore == 0 || a < Highscore) {
 			Highscore = a;
 		}
 	}

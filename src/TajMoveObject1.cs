@@ -48,6 +48,7 @@ public class TajMoveObject1 : MonoBehaviour
 		private int movescount;
 		
 		public bool gameover;
+		private bool completed;
 	
 		public GameObject fullpic;
 		public GameObject resume;
@@ -89,14 +90,15 @@ public class TajMoveObject1 : MonoBehaviour
                      print("Random 0 Completed...");
 					 GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().MaxScore(movescount);
 
-					 // This key is overwritten with the latest count on every completion.
-					 PlayerPrefs.SetInt("TajMaxScore",movescount);
+					 // This key gets the best count as MaxScore keeps it.
+					 PlayerPrefs.SetInt("TajMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().Highscore);
 					
 					 gameover=true;
 					 
-					 // Freezing time stops scaled timers and tweens until TweenMove or a scene
-					 // reload sets the scale back to 1.
-					 Time.timeScale=0;
+					 // Freezing time, on the win's first frame only, stops scaled timers and tweens
+					 // until Pause, TweenMove or a scene reload sets the scale back to 1.
+					 if(!completed) Time.timeScale=0;
+					 completed=true;
                 }
 				
 				if(rand==1 && tile2position== new Vector2(1.68f,1.68f) && tile3position==new Vector2(1.68f,0) && tile4position==new Vector2(1.68f,-1.68f) && tile5position==new Vector2(0,0) && tile6position==new Vector2(-1.68f,-1.68f) && tile7position==new Vector2(0,-1.68f) && tile8position==new Vector2(-1.68f,0) && tile9position==new Vector2(0,1.68f))
@@ -104,11 +106,12 @@ public class TajMoveObject1 : MonoBehaviour
                      print("Random 1 Completed...");
 					 GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().MaxScore(movescount);
 
-					 PlayerPrefs.SetInt("TajMaxScore",movescount);
+					 PlayerPrefs.SetInt("TajMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().Highscore);
 					 
 					 gameover=true;
 					 
-					 Time.timeScale=0;
+					 if(!completed) Time.timeScale=0;
+					 completed=true;
                 }
 				
 				if(rand==2 && tile2position== new Vector2(-1.68f,-1.68f) && tile3position==new Vector2(0,1.68f) && tile4position==new Vector2(1.68f,1.68f) && tile5position==new Vector2(1.68f,-1.68f) && tile6position==new Vector2(-1.68f,0) && tile7position==new Vector2(0,-1.68f) && tile8position==new Vector2(1.68f,0) && tile9position==new Vector2(0,0))
@@ -116,33 +119,36 @@ public class TajMoveObject1 : MonoBehaviour
                      print("Random 2 Completed...");
 					 GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().MaxScore(movescount);
 
-					 PlayerPrefs.SetInt("TajMaxScore",movescount);
+					 PlayerPrefs.SetInt("TajMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().Highscore);
 					 
 					 gameover=true;
 					 
-					 Time.timeScale=0;
+					 if(!completed) Time.timeScale=0;
+					 completed=true;
                 }
 				if(rand==3 && tile2position== new Vector2(1.68f,-1.68f) && tile3position==new Vector2(0,-1.68f) && tile4position==new Vector2(1.68f,0) && tile5position==new Vector2(-1.68f,-1.68f) && tile6position==new Vector2(0,0) && tile7position==new Vector2(1.68f,1.68f) && tile8position==new Vector2(-1.68f,0) && tile9position==new Vector2(0,1.68f))
                 {
                      print("Random 3 Completed...");
 					 GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().MaxScore(movescount);
 
-					 PlayerPrefs.SetInt("TajMaxScore",movescount);
+					 PlayerPrefs.SetInt("TajMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().Highscore);
 					 
 					 gameover=true;
 					 
-					 Time.timeScale=0;
+					 if(!completed) Time.timeScale=0;
+					 completed=true;
                 }
 				if(rand==4 && tile2position== new Vector2(0,1.68f) && tile3position==new Vector2(-1.68f,0) && tile4position==new Vector2(1.68f,0) && tile5position==new Vector2(0,-1.68f) && tile6position==new Vector2(1.68f,-1.68f) && tile7position==new Vector2(-1.68f,-1.68f) && tile8position==new Vector2(0,0) && tile9position==new Vector2(1.68f,1.68f))
                 {
 						print("Random 4 Completed...");
 						GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().MaxScore(movescount);
 
-					    PlayerPrefs.SetInt("TajMaxScore",movescount);
+					    PlayerPrefs.SetInt("TajMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TajMovesCount>().Highscore);
 					 
 						gameover=true;
 						
-						Time.timeScale=0;
+						if(!completed) Time.timeScale=0;
+						completed=true;
                 }
 		
 				// Exact float equality is used on these positions, so tiles must be placed only by
@@ -209,6 +215,8 @@ public class TajMoveObject1 : MonoBehaviour
 						GameObject.Find("Reset").GetComponent<BoxCollider>().enabled=false;
 						GameObject.Find("Home").GetComponent<BoxCollider>().enabled=false;
 						
+						// A win leaves time frozen, so it runs again while the panel slides in.
+						Time.timeScale=1;
 						iTween.MoveTo(gamepaused,(Vector2)new Vector2(-0.15f,2.9f),1f);
 						iTween.MoveTo(fullpic,(Vector2)new Vector2(0,0),1);	
 						iTween.MoveTo(resume,(Vector2)new Vector2(0f,-3.8f),1f);

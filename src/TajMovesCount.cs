@@ -5,7 +5,7 @@ public class TajMovesCount : MonoBehaviour {
 	public int count=0;
 	public TextMesh  CountMoves;
 	private bool check=false;
-	private int Highscore;
+	public int Highscore;
 	public TextMesh Min;
 	void Start () {
 		
@@ -28,8 +28,9 @@ public class TajMovesCount : MonoBehaviour {
 	//Keep the lower move count as the minimum
 	public void MaxScore(int a)
 	{
-		// Only a strictly lower count replaces the minimum. An equal count leaves it unchanged.
-		if(a<Highscore)
+		// Only a strictly lower count replaces the minimum, or any count while none is saved (0). An
+		// equal count leaves it unchanged.
+		if(Highscore==0 || a<Highscore)
 		{
 			Highscore=a; 
 		}		

@@ -22,6 +22,7 @@ public class TowerMoveObject1 : MonoBehaviour {
 	private int movescount;
 	
 	public bool gameover;
+	private bool completed;
 	public GameObject fullpic;
 	public GameObject resume,restart,home,gamepaused;
 	public AudioClip buttonsound,tilesound;
@@ -65,14 +66,14 @@ public class TowerMoveObject1 : MonoBehaviour {
 			tile9position == new Vector2(-1.68f,-1.68f)) {
 			print("Random 0 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().MaxScore(movescount);
-			// This overwrites the stored score with the latest move count whether or not it is
-			// lower.
-			PlayerPrefs.SetInt("TowerMaxScore",movescount);
+			// This saves the best score as MaxScore left it.
+			PlayerPrefs.SetInt("TowerMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().Highscore);
 			gameover = true;
 			// With timeScale at 0 the win block keeps running every frame, because nothing clears
 			// the matching positions. MaxScore and SetInt are called again on each frame until the
 			// scene changes.
-			Time.timeScale=0;
+			if(!completed) Time.timeScale=0;
+			completed=true;
 		}
 		if(rand == 1 && tile2position == new Vector2(1.68f,1.68f) 
 			&& tile3position == new Vector2(1.68f,0f) 
@@ -84,9 +85,10 @@ public class TowerMoveObject1 : MonoBehaviour {
 			&& tile9position == new Vector2(0f,1.68f)){
 			print("Random 1 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("TowerMaxScore",movescount);
+			PlayerPrefs.SetInt("TowerMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale=0;
+			if(!completed) Time.timeScale=0;
+			completed=true;
 		}
 		if(rand == 2 && tile2position == new Vector2(-1.68f,-1.68f) 
 			&& tile3position == new Vector2(0f,1.68f) 
@@ -98,9 +100,10 @@ public class TowerMoveObject1 : MonoBehaviour {
 			&& tile9position == new Vector2(0f,0f)){
 			print("Random 2 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("TowerMaxScore",movescount);
+			PlayerPrefs.SetInt("TowerMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale=0;
+			if(!completed) Time.timeScale=0;
+			completed=true;
 		}
 		if(rand == 3 && tile2position == new Vector2(1.68f,-1.68f) 
 			&& tile3position == new Vector2(0f,-1.68f) 
@@ -112,9 +115,10 @@ public class TowerMoveObject1 : MonoBehaviour {
 			&& tile9position == new Vector2(0f,1.68f)){
 			print("Random 3 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("TowerMaxScore",movescount);
+			PlayerPrefs.SetInt("TowerMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale=0;
+			if(!completed) Time.timeScale=0;
+			completed=true;
 		}
 		if(rand == 4 && tile2position == new Vector2(0f,1.68f) 
 			&& tile3position == new Vector2(-1.68f,0f) 
@@ -126,9 +130,10 @@ public class TowerMoveObject1 : MonoBehaviour {
 			&& tile9position == new Vector2(1.68f,1.68f)){
 			print("Random 4 Completed...");
 			GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().MaxScore(movescount);
-			PlayerPrefs.SetInt("TowerMaxScore",movescount);
+			PlayerPrefs.SetInt("TowerMaxScore",GameObject.FindWithTag("MainCamera").GetComponent<TowerMovesCount>().Highscore);
 			gameover = true;
-			Time.timeScale=0;
+			if(!completed) Time.timeScale=0;
+			completed=true;
 		}
 		
 		// The cell pitch is 1.68 units on a 3x3 grid centred at the origin. The cells are x in
@@ -180,6 +185,8 @@ public class TowerMoveObject1 : MonoBehaviour {
 				GameObject.Find("Resume").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
+				// A win leaves time frozen, so it runs again while the panel slides in.
+				Time.timeScale=1;
 				iTween.MoveTo(gamepaused,new Vector2(-0.15f,2.9f),1f);
 				iTween.MoveTo(fullpic,new Vector2(0f,0f),1f);
 				iTween.MoveTo(resume,new Vector2(0f,-3.8f),1f);

@@ -9,7 +9,7 @@ public class TowerMovesCount : MonoBehaviour {
 	public int count;
 	public TextMesh CountMoves;
 	private bool check;
-	private int Highscore;
+	public int Highscore;
 	public TextMesh Min;
 	// Use this for initialization
 	void Start () {
@@ -31,7 +31,7 @@ public class TowerMovesCount : MonoBehaviour {
 		count++;
 	}
 	public void MaxScore(int a){
-		if (a<Highscore) {
+		if (Highscore==0 || a<Highscore) {
 			Highscore=a;
 		}
 	}

@@ -122,10 +122,15 @@ public class GameTests
 			// The solved check sees a move a frame after it is made.
 			string solved = Play("wait 0.1");
 			int moves = solutions[layout].Split(' ').Length;
-			Assert.Contains("\n. 2 3\n4 5 6\n7 8 9\nMoves: " + moves + "\n" + (highest ? "Max: " : "Min: ") + moves + "\n", solved);
-			Assert.Equal(moves, PlayerPrefs.GetInt((level == "Colosseum" ? "" : level) + "MaxScore"));
+			// The layouts take 26, 24, 22, 26 and 26 moves; the best so far is kept.
+			int best = highest ? 26 : new[] { 26, 24, 22, 22, 22 }[layout];
+			Assert.Contains("\n. 2 3\n4 5 6\n7 8 9\nMoves: " + moves + "\n" + (highest ? "Max: " : "Min: ") + best + "\n", solved);
+			Assert.Equal(best, PlayerPrefs.GetInt((level == "Colosseum" ? "" : level) + "MaxScore"));
 			// Once the game is over, tiles and the clock stand still.
 			if (!highest) Assert.Equal(solved, Play("click 2", "wait 2"));
+			// The pause panel still slides in, and Reset deals a new game.
+			Assert.EndsWith("\nbuttons: Resume Reset Home", Play("click Pause", "wait 1"));
+			Assert.Contains("\nMoves: 0\n", Play("click Reset", "wait 0.5"));
 		}
 	}
 
