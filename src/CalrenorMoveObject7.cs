@@ -23,15 +23,15 @@ public class CalrenorMoveObject7 : MonoBehaviour {
 		// after gameover is set does nothing.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<CalrenorMoveObject1> ().gameover;
 
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		// Colliders are only reset while tile1 is in this square, so whichever script matches
 		// tile1's square decides which tiles can be hit.
 		if (tile1position == new Vector2 (-1.68f, -1.68f))
@@ -43,14 +43,14 @@ public class CalrenorMoveObject7 : MonoBehaviour {
 		// cannot be picked here.
 		check = Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit);
 		// Acts on the release of the left button, so one click gives one move.
-		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2 (-1.68f, -1.68f) && (hit.collider).gameObject.tag == "Puzzle" && !gover) {
+		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2 (-1.68f, -1.68f) && hit.collider.gameObject.tag == "Puzzle" && !gover) {
 			audio.PlayOneShot (tilesound);
 			// The clicked tile and tile1 trade places: the hit tile takes tile1's square, and
 			// tile1 takes the square the hit tile left.
-			temp2 = (Vector2)(hit.collider).gameObject.transform.position;
-			(hit.collider).gameObject.transform.position = (Vector3)tile1position;
+			temp2 = hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp2;
-			tile1.transform.position = (Vector3)tile1position;
+			tile1.transform.position = tile1position;
 			// Counted once per swap, after both tiles have moved.
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MoveCount();
 		}

@@ -21,15 +21,15 @@ public class CalrenorMoveObject8 : MonoBehaviour {
 		// A click after gameover is set on CalrenorMoveObject1 is ignored.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<CalrenorMoveObject1> ().gameover;
 		
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		// Colliders are reset only while tile1 is in the middle of the bottom row, so this script
 		// takes over from the corner scripts when tile1 moves here.
 		if (tile1position == new Vector2 (0f, -1.68f))
@@ -40,14 +40,14 @@ public class CalrenorMoveObject8 : MonoBehaviour {
 		check = Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit);
 		// The move happens on release of the left mouse button, and only on objects tagged
 		// "Puzzle" that still have an enabled collider.
-		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2 (0f, -1.68f) && (hit.collider).gameObject.tag == "Puzzle" && !gover) {
+		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2 (0f, -1.68f) && hit.collider.gameObject.tag == "Puzzle" && !gover) {
 			audio.PlayOneShot (tilesound);
 			// The swap is kept in the z-less Vector2, so after the Vector3 cast, both tiles end up
 			// at z = 0.
-			temp2 = (Vector2)(hit.collider).gameObject.transform.position;
-			(hit.collider).gameObject.transform.position = (Vector3)tile1position;
+			temp2 = hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp2;
-			tile1.transform.position = (Vector3)tile1position;
+			tile1.transform.position = tile1position;
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MoveCount();
 		}
 	}

@@ -22,15 +22,15 @@ public class CalrenorMoveObject9 : MonoBehaviour {
 		// set.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<CalrenorMoveObject1> ().gameover;
 		
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		// Colliders are reset only while tile1 is in the bottom-right corner.
 		if (tile1position == new Vector2 (1.68f, -1.68f))
 		{
@@ -40,13 +40,13 @@ public class CalrenorMoveObject9 : MonoBehaviour {
 		check = Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out hit);
 		// Needs a hit on a "Puzzle" tile, a left-button release, tile1 in this corner, and the
 		// game not over.
-		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2 (1.68f, -1.68f) && (hit.collider).gameObject.tag == "Puzzle" && !gover) {
+		if (check && Input.GetMouseButtonUp (0) && tile1position == new Vector2 (1.68f, -1.68f) && hit.collider.gameObject.tag == "Puzzle" && !gover) {
 			audio.PlayOneShot (tilesound);
 			// The hit tile's square is kept before it moves, so tile1 can be put there afterwards.
-			temp2 = (Vector2)(hit.collider).gameObject.transform.position;
-			(hit.collider).gameObject.transform.position = (Vector3)tile1position;
+			temp2 = hit.collider.gameObject.transform.position;
+			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp2;
-			tile1.transform.position = (Vector3)tile1position;
+			tile1.transform.position = tile1position;
 			GameObject.FindWithTag("MainCamera").GetComponent<CalrenorMovesCount>().MoveCount();
 		}
 	}

@@ -86,17 +86,17 @@ public class DradetixMoveObject1 : MonoBehaviour {
 		}
 		
 		///getting vectors
-		tile1position = (Vector2)tile1.transform.position;
+		tile1position = tile1.transform.position;
 		// Positions are compared with exact Vector2 equality, so tiles must sit on the grid values
 		// -1.68, 0 or 1.68 and are moved by direct assignment, not tweens.
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 
 		//tile1 position check
 		if(tile1position == new Vector2(-1.68f,1.68f)){
@@ -138,11 +138,11 @@ public class DradetixMoveObject1 : MonoBehaviour {
 				GameObject.Find ("Resume").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find ("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find ("Home").GetComponent<BoxCollider>().enabled = false;
-				iTween.MoveTo(gamepaused, (Vector2) new Vector2(-0.15f,2.90f), 1.0f);
-				iTween.MoveTo(fullpic, (Vector2) new Vector2(0,0), 1.0f);
-				iTween.MoveTo(resume, (Vector2) new Vector2 (0,-3.8f), 1.0f);
-				iTween.MoveTo(restart, (Vector2) new Vector2 (-1.8f,-3.8f), 1.0f);
-				iTween.MoveTo(home, (Vector2) new Vector2 (1.8f,-3.8f), 1.0f);
+				iTween.MoveTo(gamepaused, new Vector2(-0.15f,2.90f), 1.0f);
+				iTween.MoveTo(fullpic, new Vector2(0,0), 1.0f);
+				iTween.MoveTo(resume, new Vector2 (0,-3.8f), 1.0f);
+				iTween.MoveTo(restart, new Vector2 (-1.8f,-3.8f), 1.0f);
+				iTween.MoveTo(home, new Vector2 (1.8f,-3.8f), 1.0f);
 				// The clock is stopped only after the 1 second tweens end, because iTween would
 				// not move the panel with the time scale at zero.
 				StartCoroutine("PauseDelay", 1.0f);
@@ -155,12 +155,12 @@ public class DradetixMoveObject1 : MonoBehaviour {
 			//tile
 			if (tile1position == new Vector2(-1.68f,1.68f) && hit.collider.gameObject.tag == "Puzzle" && !gameover) {
 				audio.PlayOneShot(tilesound);
-				temp1 = (Vector2)hit.collider.gameObject.transform.position;
+				temp1 = hit.collider.gameObject.transform.position;
 				// Swap: the clicked tile takes the gap's cell and the gap moves to where the tile
 				// was.
-				hit.collider.gameObject.transform.position = (Vector3) tile1position;
+				hit.collider.gameObject.transform.position = tile1position;
 				tile1position = temp1;
-				tile1.transform.position = (Vector3)tile1position;
+				tile1.transform.position = tile1position;
 				GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MoveCount();
 			}
 		}
@@ -172,11 +172,11 @@ public class DradetixMoveObject1 : MonoBehaviour {
 		// move off screen.
 		Time.timeScale=1;
 		gameover = false;
-		iTween.MoveTo(gamepaused, (Vector2) new Vector2(-5.0f,2.90f), 1.0f);
-		iTween.MoveTo(fullpic, (Vector2) new Vector2(0,8), 1.0f);
-		iTween.MoveTo(resume, (Vector2) new Vector2 (0,-6f), 1.0f);
-		iTween.MoveTo(restart, (Vector2) new Vector2 (-5f,-3.8f), 1.0f);
-		iTween.MoveTo(home, (Vector2) new Vector2 (5f,-3.8f), 1.0f);
+		iTween.MoveTo(gamepaused, new Vector2(-5.0f,2.90f), 1.0f);
+		iTween.MoveTo(fullpic, new Vector2(0,8), 1.0f);
+		iTween.MoveTo(resume, new Vector2 (0,-6f), 1.0f);
+		iTween.MoveTo(restart, new Vector2 (-5f,-3.8f), 1.0f);
+		iTween.MoveTo(home, new Vector2 (5f,-3.8f), 1.0f);
 	}
 	
 	//randomizing
@@ -240,15 +240,15 @@ public class DradetixMoveObject1 : MonoBehaviour {
 	//reset
 	void PositionReset(){
 		//default positions	
-		tile1.transform.position = (Vector2) new Vector2(-1.68f,1.68f);
-		tile2.transform.position = (Vector2) new Vector2(0,1.68f);
-		tile3.transform.position = (Vector2) new Vector2(1.68f,1.68f);
-		tile4.transform.position = (Vector2) new Vector2(-1.68f,0);
-		tile5.transform.position = (Vector2) new Vector2(0,0);
-		tile6.transform.position = (Vector2) new Vector2(1.68f,0);
-		tile7.transform.position = (Vector2) new Vector2(-1.68f,-1.68f);
-		tile8.transform.position = (Vector2) new Vector2(0,-1.68f);
-		tile9.transform.position = (Vector2) new Vector2(1.68f,-1.68f);
+		tile1.transform.position = new Vector2(-1.68f,1.68f);
+		tile2.transform.position = new Vector2(0,1.68f);
+		tile3.transform.position = new Vector2(1.68f,1.68f);
+		tile4.transform.position = new Vector2(-1.68f,0);
+		tile5.transform.position = new Vector2(0,0);
+		tile6.transform.position = new Vector2(1.68f,0);
+		tile7.transform.position = new Vector2(-1.68f,-1.68f);
+		tile8.transform.position = new Vector2(0,-1.68f);
+		tile9.transform.position = new Vector2(1.68f,-1.68f);
 	}
 	
 	/// <summary>

@@ -24,15 +24,15 @@ public class DradetixMoveObject2 : MonoBehaviour {
 		gover = GameObject.FindWithTag("MainCamera").GetComponent<DradetixMoveObject1>().gameover;
 		
 		//getting vectors
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		
 		//tile1 position check
 		if(tile1position == new Vector2(0,1.68f)){
@@ -46,11 +46,11 @@ public class DradetixMoveObject2 : MonoBehaviour {
 		// may have moved tile1 earlier in the same frame.
 		if(check && Input.GetMouseButtonUp(0) && tile1position == new Vector2(0,1.68f) && hit.collider.gameObject.tag == "Puzzle" && !gover){
 			audio.PlayOneShot(tilesound);
-			temp2 = (Vector2)hit.collider.gameObject.transform.position;
+			temp2 = hit.collider.gameObject.transform.position;
 			// Swap: the clicked tile takes the gap's cell and the gap moves to where the tile was.
-			hit.collider.gameObject.transform.position = (Vector3) tile1position;
+			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp2;
-			tile1.transform.position = (Vector3)tile1position;
+			tile1.transform.position = tile1position;
 			GameObject.FindWithTag("MainCamera").GetComponent<DradetixMovesCount>().MoveCount();
 		}	
 	}

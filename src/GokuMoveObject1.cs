@@ -180,7 +180,7 @@ public class GokuMoveObject1 : MonoBehaviour
 			if(tile1position == new Vector2(-1.68f, 1.68f) && (hit.collider.gameObject.tag == "Puzzle") && !gameover)
 			{
 				audio.PlayOneShot(tilesound);
-				temp1 = (Vector2)hit.collider.gameObject.transform.position;
+				temp1 = hit.collider.gameObject.transform.position;
 				// Swap: the clicked tile takes the empty slot's cell and tile1 moves to the
 				// clicked tile's former cell.
 				hit.collider.gameObject.transform.position = tile1position;

@@ -50,7 +50,7 @@ public class GokuMoveObject2 : MonoBehaviour
 		if(check && Input.GetMouseButtonUp(0) && tile1position == new Vector2(0f, 1.68f) && (hit.collider.gameObject.tag == "Puzzle") && !gover) 
 		{
 			audio.PlayOneShot(tilesound);
-			temp2 = (Vector2)hit.collider.gameObject.transform.position;
+			temp2 = hit.collider.gameObject.transform.position;
 			// Swap: the clicked tile moves into the empty cell, and tile1 takes the clicked tile's
 			// old cell.
 			hit.collider.gameObject.transform.position = tile1position;

@@ -134,15 +134,15 @@ public class LibertyMoveObject1 : MonoBehaviour
 			}
 		}
 		// The cached copies are what the neighbour check and the swap read.
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		// This script sets which tiles are clickable only while the blank is in cell 1;
 		// LibertyMoveObject2 does the same for cell 2.
 		if (tile1position == new Vector2 (-1.68f, 1.68f)) {	//--(Tile1 Positon Check)--///

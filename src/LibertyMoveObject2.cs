@@ -44,15 +44,15 @@ public class LibertyMoveObject2 : MonoBehaviour
 		// Requires LibertyMoveObject1 on the object tagged MainCamera; swaps are blocked while the
 		// level is paused or finished.
 		gover = GameObject.FindWithTag("MainCamera").GetComponent<LibertyMoveObject1>().gameover;
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 
 		// Acts only while the blank is in cell 2, leaving the other cells to their own scripts.
 		if (tile1position == new Vector2 (0f, 1.68f)) {	//--(Tile1 Positon Check)--///

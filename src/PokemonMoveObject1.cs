@@ -118,11 +118,11 @@ public class PokemonMoveObject1 : MonoBehaviour {
 				GameObject.Find("Resume").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Reset").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("Home").GetComponent<BoxCollider>().enabled = false;
-				iTween.MoveTo(gamepaused, (Vector2)new Vector2(-0.15f,2.9f),1f);
-				iTween.MoveTo(fullpic,(Vector2)new Vector2(0,0),1f);
-				iTween.MoveTo(resume,(Vector2)new Vector2(0,-3.8f),1f);
-				iTween.MoveTo(restart,(Vector2)new Vector2(-1.8f,-3.8f),1f);
-				iTween.MoveTo(home,(Vector2)new Vector2(1.8f,-3.8f),1f);
+				iTween.MoveTo(gamepaused, new Vector2(-0.15f,2.9f),1f);
+				iTween.MoveTo(fullpic,new Vector2(0,0),1f);
+				iTween.MoveTo(resume,new Vector2(0,-3.8f),1f);
+				iTween.MoveTo(restart,new Vector2(-1.8f,-3.8f),1f);
+				iTween.MoveTo(home,new Vector2(1.8f,-3.8f),1f);
 				// The timeScale is frozen only after the tween finishes, because iTween motion
 				// stops at timeScale 0.
 				StartCoroutine("PauseDelay", 1f);
@@ -152,11 +152,11 @@ public class PokemonMoveObject1 : MonoBehaviour {
 	void TweenMove(){
 		Time.timeScale = 1;
 		gameover = false;
-		iTween.MoveTo (gamepaused, (Vector2)new Vector2 (-5, 2.9f), 1f);
-		iTween.MoveTo (fullpic, (Vector2)new Vector2 (0, 8), 1f);
-		iTween.MoveTo (resume, (Vector2)new Vector2 (0, -6f), 1f);
-		iTween.MoveTo (restart, (Vector2)new Vector2 (-5f, -3.8f), 1f);
-		iTween.MoveTo (home, (Vector2)new Vector2 (5f, -3.8f), 1f);
+		iTween.MoveTo (gamepaused, new Vector2 (-5, 2.9f), 1f);
+		iTween.MoveTo (fullpic, new Vector2 (0, 8), 1f);
+		iTween.MoveTo (resume, new Vector2 (0, -6f), 1f);
+		iTween.MoveTo (restart, new Vector2 (-5f, -3.8f), 1f);
+		iTween.MoveTo (home, new Vector2 (5f, -3.8f), 1f);
 	}
 	/// <summary>
 	/// Assigns the shuffled sprites for the chosen layout. tile1 keeps its scene sprite, and s1 is

@@ -45,15 +45,15 @@ public class PokemonMoveObject3 : MonoBehaviour {
 		// reports the game over.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMoveObject1>().gameover;
 
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 
 		// Colliders are refreshed only while the blank is in this script's cell, so scripts for
 		// other cells do not overwrite each other's settings.
@@ -74,7 +74,7 @@ public class PokemonMoveObject3 : MonoBehaviour {
 			
 			// The clicked tile's position is stored before it moves, because the blank needs that
 			// cell next.
-			temp3 = (Vector2)hit.collider.gameObject.transform.position;
+			temp3 = hit.collider.gameObject.transform.position;
 			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp3;
 			tile1.transform.position = tile1position;

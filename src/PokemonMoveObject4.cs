@@ -45,15 +45,15 @@ public class PokemonMoveObject4 : MonoBehaviour {
 		// MainCamera; if that object or component is absent, this line throws.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMoveObject1>().gameover;
 
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		
 		// Only the script whose cell holds the blank resets the colliders, so the last cell the
 		// blank reached decides which tiles can be clicked.
@@ -72,7 +72,7 @@ public class PokemonMoveObject4 : MonoBehaviour {
 
 			// Swap order matters: the clicked tile's cell is saved, that tile moves into the
 			// blank's cell, then the blank takes the saved cell.
-			temp4 = (Vector2)hit.collider.gameObject.transform.position;
+			temp4 = hit.collider.gameObject.transform.position;
 			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp4;
 			tile1.transform.position = tile1position;

@@ -45,15 +45,15 @@ public class PokemonMoveObject5 : MonoBehaviour {
 		// sound or add to the count.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMoveObject1>().gameover;
 
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		
 		// The colliders are refreshed before the raycast, so the tiles hit this frame are limited
 		// to the ones next to the blank.
@@ -72,7 +72,7 @@ public class PokemonMoveObject5 : MonoBehaviour {
 			
 			// temp4 is public, so it shows the last swapped cell in the Inspector; it plays no
 			// other part in the logic.
-			temp4 = (Vector2)hit.collider.gameObject.transform.position;
+			temp4 = hit.collider.gameObject.transform.position;
 			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp4;
 			tile1.transform.position = tile1position;

@@ -45,15 +45,15 @@ public class PokemonMoveObject6 : MonoBehaviour {
 		// reports the game over.
 		gover = GameObject.FindWithTag ("MainCamera").GetComponent<PokemonMoveObject1>().gameover;
 
-		tile1position = (Vector2)tile1.transform.position;
-		tile2position = (Vector2)tile2.transform.position;
-		tile3position = (Vector2)tile3.transform.position;
-		tile4position = (Vector2)tile4.transform.position;
-		tile5position = (Vector2)tile5.transform.position;
-		tile6position = (Vector2)tile6.transform.position;
-		tile7position = (Vector2)tile7.transform.position;
-		tile8position = (Vector2)tile8.transform.position;
-		tile9position = (Vector2)tile9.transform.position;
+		tile1position = tile1.transform.position;
+		tile2position = tile2.transform.position;
+		tile3position = tile3.transform.position;
+		tile4position = tile4.transform.position;
+		tile5position = tile5.transform.position;
+		tile6position = tile6.transform.position;
+		tile7position = tile7.transform.position;
+		tile8position = tile8.transform.position;
+		tile9position = tile9.transform.position;
 		
 		// The blank's position is matched by exact value against this cell, so it must be placed
 		// exactly on the cell grid.
@@ -71,7 +71,7 @@ public class PokemonMoveObject6 : MonoBehaviour {
 			audio.PlayOneShot(tilesound);
 
 			// The clicked tile's position is cast to Vector2, so the blank moves with z set to 0.
-			temp2 = (Vector2)hit.collider.gameObject.transform.position;
+			temp2 = hit.collider.gameObject.transform.position;
 			hit.collider.gameObject.transform.position = tile1position;
 			tile1position = temp2;
 			tile1.transform.position = tile1position;

@@ -47,15 +47,15 @@ public class PokemonMoveObject7 : MonoBehaviour {
 
         // Positions are refreshed each frame because any of the sibling scripts may have moved a
         // tile since the last frame.
-        tile1position = (Vector2)tile1.transform.position;
-        tile2position = (Vector2)tile2.transform.position;
-        tile3position = (Vector2)tile3.transform.position;
-        tile4position = (Vector2)tile4.transform.position;
-        tile5position = (Vector2)tile5.transform.position;
-        tile6position = (Vector2)tile6.transform.position;
-        tile7position = (Vector2)tile7.transform.position;
-        tile8position = (Vector2)tile8.transform.position;
-        tile9position = (Vector2)tile9.transform.position;
+        tile1position = tile1.transform.position;
+        tile2position = tile2.transform.position;
+        tile3position = tile3.transform.position;
+        tile4position = tile4.transform.position;
+        tile5position = tile5.transform.position;
+        tile6position = tile6.transform.position;
+        tile7position = tile7.transform.position;
+        tile8position = tile8.transform.position;
+        tile9position = tile9.transform.position;
 
         // Exact float equality only holds because positions are only ever copied between tiles,
         // never computed. Any tween or arithmetic on a tile position would stop this from
@@ -79,10 +79,10 @@ public class PokemonMoveObject7 : MonoBehaviour {
     audio.PlayOneShot(tilesound);
     // Swap: the clicked tile takes tile1's cell and tile1 takes the clicked tile's cell. temp2
     // holds the clicked position while it is overwritten.
-    temp2 = (Vector2)hit.collider.gameObject.transform.position;
-    hit.collider.gameObject.transform.position = (Vector3)tile1position;
+    temp2 = hit.collider.gameObject.transform.position;
+    hit.collider.gameObject.transform.position = tile1position;
     tile1position = temp2;
-    tile1.transform.position = (Vector3)tile1position;
+    tile1.transform.position = tile1position;
     // Counted only after a real swap, never on a click that misses or after game over.
     GameObject.FindWithTag("MainCamera").GetComponent<PokemonMovesCount>().MoveCount();
     }

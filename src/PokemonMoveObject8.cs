@@ -47,15 +47,15 @@ public class PokemonMoveObject8 : MonoBehaviour {
 
     // Taken fresh each frame, since sibling scripts move tiles. All later checks in this frame use
     // these copies.
-    tile1position = (Vector2)tile1.transform.position;
-    tile2position = (Vector2)tile2.transform.position;
-    tile3position = (Vector2)tile3.transform.position;
-    tile4position = (Vector2)tile4.transform.position;
-    tile5position = (Vector2)tile5.transform.position;
-    tile6position = (Vector2)tile6.transform.position;
-    tile7position = (Vector2)tile7.transform.position;
-    tile8position = (Vector2)tile8.transform.position;
-    tile9position = (Vector2)tile9.transform.position;
+    tile1position = tile1.transform.position;
+    tile2position = tile2.transform.position;
+    tile3position = tile3.transform.position;
+    tile4position = tile4.transform.position;
+    tile5position = tile5.transform.position;
+    tile6position = tile6.transform.position;
+    tile7position = tile7.transform.position;
+    tile8position = tile8.transform.position;
+    tile9position = tile9.transform.position;
 
         // Exact float comparison. It relies on positions only being copied from one tile to
         // another, so values never drift.
@@ -78,10 +78,10 @@ public class PokemonMoveObject8 : MonoBehaviour {
         audio.PlayOneShot(tilesound);
         // The clicked position is stored first, because the next line overwrites the clicked
         // tile's position with tile1's.
-        temp2 = (Vector2)hit.collider.gameObject.transform.position;
-        hit.collider.gameObject.transform.position = (Vector3)tile1position;
+        temp2 = hit.collider.gameObject.transform.position;
+        hit.collider.gameObject.transform.position = tile1position;
         tile1position = temp2;
-        tile1.transform.position = (Vector3)tile1position;
+        tile1.transform.position = tile1position;
         // The move is counted only after both tiles have moved.
         GameObject.FindWithTag("MainCamera").GetComponent<PokemonMovesCount>().MoveCount();
         }

@@ -44,15 +44,15 @@ public class PokemonMoveObject9 : MonoBehaviour {
         gover = GameObject.FindWithTag("MainCamera").GetComponent<PokemonMoveObject1>().gameover;
 
 
-        tile1position = (Vector2)tile1.transform.position;
-        tile2position = (Vector2)tile2.transform.position;
-        tile3position = (Vector2)tile3.transform.position;
-        tile4position = (Vector2)tile4.transform.position;
-        tile5position = (Vector2)tile5.transform.position;
-        tile6position = (Vector2)tile6.transform.position;
-        tile7position = (Vector2)tile7.transform.position;
-        tile8position = (Vector2)tile8.transform.position;
-        tile9position = (Vector2)tile9.transform.position;
+        tile1position = tile1.transform.position;
+        tile2position = tile2.transform.position;
+        tile3position = tile3.transform.position;
+        tile4position = tile4.transform.position;
+        tile5position = tile5.transform.position;
+        tile6position = tile6.transform.position;
+        tile7position = tile7.transform.position;
+        tile8position = tile8.transform.position;
+        tile9position = tile9.transform.position;
 
         // This matches only if positions were copied exactly. Any computed or animated position
         // would never equal the literal.
@@ -72,10 +72,10 @@ public class PokemonMoveObject9 : MonoBehaviour {
     {
     audio.PlayOneShot(tilesound);
     // The clicked position is held in temp2 before being overwritten in the swap.
-    temp2 = (Vector2)hit.collider.gameObject.transform.position;
-    hit.collider.gameObject.transform.position = (Vector3)tile1position;
+    temp2 = hit.collider.gameObject.transform.position;
+    hit.collider.gameObject.transform.position = tile1position;
     tile1position = temp2;
-    tile1.transform.position = (Vector3)tile1position;
+    tile1.transform.position = tile1position;
     GameObject.FindWithTag("MainCamera").GetComponent<PokemonMovesCount>().MoveCount();
     }
     }

@@ -217,11 +217,11 @@ public class TajMoveObject1 : MonoBehaviour
 						
 						// A win leaves time frozen, so it runs again while the panel slides in.
 						Time.timeScale=1;
-						iTween.MoveTo(gamepaused,(Vector2)new Vector2(-0.15f,2.9f),1f);
-						iTween.MoveTo(fullpic,(Vector2)new Vector2(0,0),1);	
-						iTween.MoveTo(resume,(Vector2)new Vector2(0f,-3.8f),1f);
-						iTween.MoveTo(restart,(Vector2)new Vector2(-1.8f,-3.8f),1);	
-						iTween.MoveTo(home,(Vector2)new Vector2(1.8f,-3.8f),1);
+						iTween.MoveTo(gamepaused,new Vector2(-0.15f,2.9f),1f);
+						iTween.MoveTo(fullpic,new Vector2(0,0),1);	
+						iTween.MoveTo(resume,new Vector2(0f,-3.8f),1f);
+						iTween.MoveTo(restart,new Vector2(-1.8f,-3.8f),1);	
+						iTween.MoveTo(home,new Vector2(1.8f,-3.8f),1);
 						
 						// Time is frozen only after the slide-in, since a timeScale of 0 would
 						// stall the tweens and the WaitForSeconds.
@@ -261,11 +261,11 @@ public class TajMoveObject1 : MonoBehaviour
 						// Clears the pause state so tile moves are accepted again.
 						gameover=false;
 
-						iTween.MoveTo(gamepaused,(Vector2)new Vector2(-5,2.9f),1);
-						iTween.MoveTo(fullpic,(Vector2)new Vector2(0,8),1);	
-						iTween.MoveTo(resume,(Vector2)new Vector2(0,-6),1);
-						iTween.MoveTo(restart,(Vector2)new Vector2(-5,-3.8f),1);	
-						iTween.MoveTo(home,(Vector2)new Vector2(5,-3.8f),1);	
+						iTween.MoveTo(gamepaused,new Vector2(-5,2.9f),1);
+						iTween.MoveTo(fullpic,new Vector2(0,8),1);	
+						iTween.MoveTo(resume,new Vector2(0,-6),1);
+						iTween.MoveTo(restart,new Vector2(-5,-3.8f),1);	
+						iTween.MoveTo(home,new Vector2(5,-3.8f),1);	
 				}
 	
 				/// <summary>
