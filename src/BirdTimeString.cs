@@ -3,22 +3,22 @@ using UnityEngine;
 public class BirdTimeString : MonoBehaviour {
 	public TextMesh gTime;
 	
+	float starttime;
 	float currenttime;
-	float previoustime;
-	float deltatime;
+	float elapsedtime;
 
 	// Use this for initialization
 	void Start () {
 		// The timer counts from when this component starts, not from when the application
 		// launched.
-		currenttime = Time.time;
+		starttime = Time.time;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
-		gTime.text = "Time: "+ formatedTimeString(deltatime);
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
+		gTime.text = "Time: "+ formatedTimeString(elapsedtime);
 	}
 	
 	/// <summary>

@@ -2,22 +2,22 @@ using UnityEngine;
 
 public class CalrenorTimeString : MonoBehaviour {
 	public TextMesh gTime;
+	float starttime;
 	float currenttime;
-	float previoustime;
-	float deltatime;
+	float elapsedtime;
 	// Use this for initialization
 	void Start () 
 	{
 		// The clock counts from when this script starts, not from when the app starts.
-		currenttime = Time.time;
+		starttime = Time.time;
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
-		gTime.text = "Time: "+ formatedTimeString(deltatime);
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
+		gTime.text = "Time: "+ formatedTimeString(elapsedtime);
 	}
 	
 	/// <summary>

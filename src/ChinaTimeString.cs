@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class ChinaTimeString : MonoBehaviour {
 public TextMesh gTime;
+private float starttime;
 private float currenttime;
-private float previoustime;
-private float deltatime;
+private float elapsedtime;
 	// Use this for initialization
 	void Start () {
 		// The start time is taken once; elapsed time is measured from when this object starts.
-		currenttime = Time.time;
+		starttime = Time.time;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
-		gTime.text = "Time: " + formatedTimeString (deltatime);
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
+		gTime.text = "Time: " + formatedTimeString (elapsedtime);
 	}
 
 	string formatedTimeString(float input)

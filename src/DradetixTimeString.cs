@@ -4,23 +4,23 @@ using UnityEngine;
 public class DradetixTimeString : MonoBehaviour {
 	
 	public TextMesh gTime;
+	private float starttime;
 	private float currenttime;
-	private float previoustime;
-	private float deltatime;
+	private float elapsedtime;
 
 	// Use this for initialization
 	void Start () {
 		// Start time is taken once, so the clock counts from when this object starts.
-		currenttime = Time.time;
+		starttime = Time.time;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
 		
-		gTime.text = "Time: " + formatedTimeString(deltatime);
+		gTime.text = "Time: " + formatedTimeString(elapsedtime);
 	}
 	
 	/// <summary>

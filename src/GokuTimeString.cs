@@ -4,18 +4,18 @@ public class GokuTimeString : MonoBehaviour {
 
 	public TextMesh gTime;
 
-	private float currenttime;
-	private float previoustime,deltatime;
+	private float starttime;
+	private float currenttime,elapsedtime;
 
 	void Start(){
 		// Marks the level start; elapsed time is measured from here.
-		currenttime = Time.time;
+		starttime = Time.time;
 	}
 		
 	void Update () {
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
-		gTime.text = "Time: " + formatedTimeString (deltatime);
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
+		gTime.text = "Time: " + formatedTimeString (elapsedtime);
 	}
 
 	private string formatedTimeString(float input){

@@ -5,25 +5,25 @@ public class OperaTimeString : MonoBehaviour {
 	
 	public TextMesh gTime;
 	
+	private float starttime;
 	private float currenttime;
-	private float previoustime;
-	private float deltatime;
+	private float elapsedtime;
 	
 	// Use this for initialization
 	void Start () {
 		
 		// Elapsed time is measured from this component's Start, not from scene load.
-		currenttime = Time.time;
+		starttime = Time.time;
 		
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
 		
-		gTime.text = "Time: "+formatedTimeString(deltatime);
+		gTime.text = "Time: "+formatedTimeString(elapsedtime);
 	}
 	
 	string formatedTimeString(float input)

@@ -5,26 +5,26 @@ public class PokemonTimeString : MonoBehaviour {
 
 	public TextMesh gTime;
 
+	private float starttime;
 	private float currenttime;
-	private float previoustime;
-	private float deltatime;
+	private float elapsedtime;
 
     // Use this for initialization
     void Start()
     {
         // Time.time at Start is the zero point, so the shown time counts from when this object
         // starts, not from when the app launches.
-        currenttime = Time.time;
+        starttime = Time.time;
         
     }
 
     // Update is called once per frame
     void Update()
     {
-        previoustime = Time.time;
-        deltatime = previoustime-currenttime;
+        currenttime = Time.time;
+        elapsedtime = currenttime-starttime;
 
-        gTime.text = "Time: "+formatedTimeString(deltatime);
+        gTime.text = "Time: "+formatedTimeString(elapsedtime);
         
 
 

@@ -2,22 +2,22 @@ using UnityEngine;
 
 //This class keeps track of the time
 public class PyramidTimeString : MonoBehaviour {
+	private float starttime;
 	private float currenttime;
-	private float previoustime;
-	private float deltatime;
+	private float elapsedtime;
 	public TextMesh gTime;
 	// Use this for initialization
 	void Start () {
-		currenttime = Time.time;
+		starttime = Time.time;
 	}
 	
 	// Update is called once per frame
 	//This method goes through the time variables and changed the text as appropriate
 	void Update () {
-			previoustime = Time.time;
-			// Elapsed seconds since Start, not per-frame delta despite the name.
-			deltatime = previoustime - currenttime;
-			gTime.text = "Time: " + formatedTimeString(deltatime);
+			currenttime = Time.time;
+			// Elapsed seconds since Start.
+			elapsedtime = currenttime - starttime;
+			gTime.text = "Time: " + formatedTimeString(elapsedtime);
 	}
 	
 	//time formatted string

@@ -3,18 +3,18 @@ using UnityEngine;
 public class TajTimeString : MonoBehaviour {
 
 	public TextMesh gTime;
+	private float starttime;
 	private float currenttime;
-	private float previoustime;
-	private float deltatime;
+	private float elapsedtime;
 	// Use this for initialization
 	void Start () {
 		// The start time is captured once, so the display shows time since this object started.
-		currenttime=Time.time;
+		starttime=Time.time;
 	}
 	void Update () {		
-		previoustime=Time.time;
-		deltatime=previoustime-currenttime;
-		gTime.text="Time: "+formatedTimeString(deltatime);
+		currenttime=Time.time;
+		elapsedtime=currenttime-starttime;
+		gTime.text="Time: "+formatedTimeString(elapsedtime);
 	}
 	
 	string formatedTimeString(float input)

@@ -7,29 +7,29 @@ public class TimeString : MonoBehaviour
 {
 
     public TextMesh gTime;
+    private float starttime;
     private float currenttime;
-    private float previoustime;
-    private float deltatime;
+    private float elapsedtime;
 
  // Use this for initialization
  void Start () 
  {
-        //gets current time
-        currenttime = Time.time;
+        //gets start time
+        starttime = Time.time;
 	 
  }
  
  // Update is called once per frame
  void Update () 
  {
-        //gets previous time
-        previoustime = Time.time;
+        //gets current time
+        currenttime = Time.time;
 
-        //difference between the previous time and current time gives time elapsed
-        deltatime = previoustime - currenttime;
+        //difference between the current time and start time gives time elapsed
+        elapsedtime = currenttime - starttime;
 
         //converts time in string format (mm:ss)
-        gTime.text = "Time: " + formatedTimeString(deltatime);
+        gTime.text = "Time: " + formatedTimeString(elapsedtime);
 	 
  }
 

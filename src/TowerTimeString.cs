@@ -7,21 +7,21 @@ public class TowerTimeString : MonoBehaviour {
 
 	public TextMesh gTime;
 	
+	private float starttime;
 	private float currenttime;
-	private float previoustime;
-	private float deltatime;
+	private float elapsedtime;
 	// Use this for initialization
 	void Start () {
 		// Start time is taken once. All later frames measure from it.
-		currenttime=Time.time; 
+		starttime=Time.time; 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		previoustime = Time.time;
-		deltatime = previoustime - currenttime;
-		gTime.text = "Time: "+formatedTimeString(deltatime);
+		currenttime = Time.time;
+		elapsedtime = currenttime - starttime;
+		gTime.text = "Time: "+formatedTimeString(elapsedtime);
 	}
 
 	string formatedTimeString(float input){
